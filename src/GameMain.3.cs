@@ -107,7 +107,7 @@ public partial class GameMain : MonoBehaviour {
         {
             // Analytics are only sent from the callbacks, so an ad that is never played leaves the
             // counters unchanged.
-            SingletonMonoBehaviour<MovieAdManager>.Instance.Play(OnFinished, OnFailed, OnFailed);
+            SingletonMonoBehaviour<MovieAdManager>.Instance.Play(OnFinished, OnFailed, OnSkipped);
         }
     }
     //完全終了で終わった時

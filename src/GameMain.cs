@@ -717,4 +717,242 @@ public partial class GameMain : MonoBehaviour{
 		}
 	}
 
+	void Start () {
+		UIObj = GameObject.Find("UI");
+		OPObj = GameObject.Find("Opening");
+
+		//背景をVIEW_MAX+1枚作る
+		for (int i = 0; i <= VIEW_MAX; i++) {
+			Views[i] = (GameObject)Instantiate(Resources.Load("Prefabs/View" + i), new Vector3(0, 0, 0), Quaternion.identity);
+		}
+		//アイテム画像
+		for (int i = 0; i <= ITEM_MAX; i++) {
+			ItemGets[i] = GameObject.Find("itemget" + i);
+		}
+
+		//索引オブジェクト、非表示にする前に探す
+		Obj_1_base1_2_MemoNot = GameObject.Find("1_base1_2_MemoNot");
+		Obj_1_base1_2_SharpenerNot = GameObject.Find("1_base1_2_SharpenerNot");
+		Obj_2_base2_2_MemoNot = GameObject.Find("2_base2_2_MemoNot");
+		Obj_3_base3_2_PencilNot = GameObject.Find("3_base3_2_PencilNot");
+		Obj_4_base4_2_MemoNot = GameObject.Find("4_base4_2_MemoNot");
+		Obj_4_base4_2_SharpenerNot = GameObject.Find("4_base4_2_SharpenerNot");
+		Obj_9_zoom3_2 = GameObject.Find("9_zoom3_2");
+		Obj_9_zoom3_3 = GameObject.Find("9_zoom3_3");
+		Obj_10_zoom4_2 = GameObject.Find("10_zoom4_2");
+		Obj_10_zoom4_3 = GameObject.Find("10_zoom4_3");
+		Obj_16_zoom10_2_MemoNot = GameObject.Find("16_zoom10_2_MemoNot");
+		Obj_16_zoom10_2_SharpenerNot = GameObject.Find("16_zoom10_2_SharpenerNot");
+		Obj_30_zoom24_2_LoupeNot = GameObject.Find("30_zoom24_2_LoupeNot");
+		Obj_30_zoom24_3 = GameObject.Find("30_zoom24_3");
+		Obj_31_zoom25_2_LoupeNot = GameObject.Find("31_zoom25_2_LoupeNot");
+		Obj_32_zoom26_2_PencilNot = GameObject.Find("32_zoom26_2_PencilNot");
+		Obj_32_zoom26_2_BadgeClear = GameObject.Find("32_zoom26_2_BadgeClear");
+		Obj_34_zoom28_2 = GameObject.Find("34_zoom28_2");
+		Obj_35_zoom29_2 = GameObject.Find("35_zoom29_2");
+		Obj_36_zoom30_2 = GameObject.Find("36_zoom30_2");
+		Obj_37_zoom31_2 = GameObject.Find("37_zoom31_2");
+		Obj_40_zoom34_2 = GameObject.Find("40_zoom34_2");
+		Obj_42_zoom36_2 = GameObject.Find("42_zoom36_2");
+		Obj_42_zoom36_3 = GameObject.Find("42_zoom36_3");
+		Obj_42_zoom36_4 = GameObject.Find("42_zoom36_4");
+		Obj_52_zoom46_2 = GameObject.Find("52_zoom46_2");
+		Obj_52_zoom46_3 = GameObject.Find("52_zoom46_3");
+		Obj_BadgeNot1 = GameObject.Find("BadgeNot1");
+		Obj_BadgeNot2 = GameObject.Find("BadgeNot2");
+		Obj_BadgeNot3 = GameObject.Find("BadgeNot3");
+		Obj_BadgeNot4 = GameObject.Find("BadgeNot4");
+		Obj_BadgeNot5 = GameObject.Find("BadgeNot5");
+		Obj_BadgeNot6 = GameObject.Find("BadgeNot6");
+		Obj_BadgeNot7 = GameObject.Find("BadgeNot7");
+		Obj_BadgeNot8 = GameObject.Find("BadgeNot8");
+		Obj_6_zoom0_tri1 = GameObject.Find("6_zoom0_tri1");
+		Obj_6_zoom0_tri2 = GameObject.Find("6_zoom0_tri2");
+		Obj_6_zoom0_tri3 = GameObject.Find("6_zoom0_tri3");
+		Obj_6_zoom0_tri4 = GameObject.Find("6_zoom0_tri4");
+		Obj_6_zoom0_tri5 = GameObject.Find("6_zoom0_tri5");
+		Obj_6_zoom0_squ1 = GameObject.Find("6_zoom0_squ1");
+		Obj_6_zoom0_squ2 = GameObject.Find("6_zoom0_squ2");
+		Obj_6_zoom0_squ3 = GameObject.Find("6_zoom0_squ3");
+		Obj_6_zoom0_squ4 = GameObject.Find("6_zoom0_squ4");
+		Obj_6_zoom0_squ5 = GameObject.Find("6_zoom0_squ5");
+		Obj_6_zoom0_pen1 = GameObject.Find("6_zoom0_pen1");
+		Obj_6_zoom0_pen2 = GameObject.Find("6_zoom0_pen2");
+		Obj_6_zoom0_pen3 = GameObject.Find("6_zoom0_pen3");
+		Obj_6_zoom0_pen4 = GameObject.Find("6_zoom0_pen4");
+		Obj_6_zoom0_pen5 = GameObject.Find("6_zoom0_pen5");
+		Obj_6_zoom0_hex1 = GameObject.Find("6_zoom0_hex1");
+		Obj_6_zoom0_hex2 = GameObject.Find("6_zoom0_hex2");
+		Obj_6_zoom0_hex3 = GameObject.Find("6_zoom0_hex3");
+		Obj_6_zoom0_hex4 = GameObject.Find("6_zoom0_hex4");
+		Obj_6_zoom0_hex5 = GameObject.Find("6_zoom0_hex5");
+		Obj_8_Btn0 = GameObject.Find("8_Btn0");
+		Obj_8_Btn1 = GameObject.Find("8_Btn1");
+		Obj_8_Btn2 = GameObject.Find("8_Btn2");
+		Obj_33_zoom27_2_Badge0 = GameObject.Find("33_zoom27_2_Badge0");
+		Obj_33_zoom27_2_Badge1 = GameObject.Find("33_zoom27_2_Badge1");
+		Obj_33_zoom27_2_Badge2 = GameObject.Find("33_zoom27_2_Badge2");
+		Obj_33_zoom27_2_Badge3 = GameObject.Find("33_zoom27_2_Badge3");
+		Obj_33_zoom27_2_Badge4 = GameObject.Find("33_zoom27_2_Badge4");
+		Obj_33_zoom27_2_Badge5 = GameObject.Find("33_zoom27_2_Badge5");
+		Obj_33_zoom27_2_Badge6 = GameObject.Find("33_zoom27_2_Badge6");
+		Obj_33_zoom27_2_Badge7 = GameObject.Find("33_zoom27_2_Badge7");
+		Obj_9_Btn = GameObject.Find("9_Btn");
+		Obj_10_Btn = GameObject.Find("10_Btn");
+		Obj_11_Btn = GameObject.Find("11_Btn");
+		Obj_12_Btn = GameObject.Find("12_Btn");
+		Obj_13_Btn = GameObject.Find("13_Btn");
+		Obj_17_Btn = GameObject.Find("17_Btn");
+		Obj_18_Btn = GameObject.Find("18_Btn");
+		Obj_19_Btn = GameObject.Find("19_Btn");
+		Obj_20_Btn = GameObject.Find("20_Btn");
+		Obj_21_Btn = GameObject.Find("21_Btn");
+		Obj_22_Btn = GameObject.Find("22_Btn");
+		Obj_24_Btn = GameObject.Find("24_Btn");
+		Obj_25_Btn = GameObject.Find("25_Btn");
+		Obj_26_Btn = GameObject.Find("26_Btn");
+		Obj_27_Btn = GameObject.Find("27_Btn");
+		Obj_28_Btn = GameObject.Find("28_Btn");
+		Obj_29_Btn = GameObject.Find("29_Btn");
+		Obj_44_Btn = GameObject.Find("44_Btn");
+		Obj_45_Btn = GameObject.Find("45_Btn");
+		Obj_46_Btn = GameObject.Find("46_Btn");
+		Obj_47_Btn = GameObject.Find("47_Btn");
+		Obj_48_Btn = GameObject.Find("48_Btn");
+		Obj_49_Btn = GameObject.Find("49_Btn");
+		Obj_50_Btn = GameObject.Find("50_Btn");
+		Obj_51_Btn = GameObject.Find("51_Btn");
+		Obj_52_Btn = GameObject.Find("52_Btn");
+		Obj_7_Number_0 = GameObject.Find("7_Number_0");
+		Obj_7_Number_1 = GameObject.Find("7_Number_1");
+		Obj_7_Number_2 = GameObject.Find("7_Number_2");
+		Obj_15_Number_0 = GameObject.Find("15_Number_0");
+		Obj_15_Number_1 = GameObject.Find("15_Number_1");
+		Obj_15_Number_2 = GameObject.Find("15_Number_2");
+		Obj_15_Number_3 = GameObject.Find("15_Number_3");
+		Obj_33_Number_0 = GameObject.Find("33_Number_0");
+		Obj_33_Number_1 = GameObject.Find("33_Number_1");
+		Obj_33_Number_2 = GameObject.Find("33_Number_2");
+		Obj_33_Number_3 = GameObject.Find("33_Number_3");
+		Obj_33_Number_4 = GameObject.Find("33_Number_4");
+		Obj_33_Number_5 = GameObject.Find("33_Number_5");
+		Obj_33_Number_6 = GameObject.Find("33_Number_6");
+		Obj_33_Number_7 = GameObject.Find("33_Number_7");
+		Obj_38_Number_0 = GameObject.Find("38_Number_0");
+		Obj_38_Number_1 = GameObject.Find("38_Number_1");
+		Obj_38_Number_2 = GameObject.Find("38_Number_2");
+		Obj_38_Number_3 = GameObject.Find("38_Number_3");
+		Obj_40_zoom34_Exit = GameObject.Find("40_zoom34_Exit");
+		Obj_41_Number_0 = GameObject.Find("41_Number_0");
+		Obj_41_Number_1 = GameObject.Find("41_Number_1");
+		Obj_41_Number_2 = GameObject.Find("41_Number_2");
+		Obj_41_Number_3 = GameObject.Find("41_Number_3");
+		Obj_41_Number_4 = GameObject.Find("41_Number_4");
+		Obj_42_Number_4_0 = GameObject.Find("42_Number_4_0");
+		Obj_42_Number_4_1 = GameObject.Find("42_Number_4_1");
+		Obj_42_Number_4_2 = GameObject.Find("42_Number_4_2");
+		Obj_42_Number_4_3 = GameObject.Find("42_Number_4_3");
+
+		//初回もロードする（未保存のキーは初期値になる）
+		DateLoad();
+		DateLoad_Flag = true;
+
+		//オープニングをタップするまで背景は隠す
+		for (int i = 0; i <= VIEW_MAX; i++) {
+			Views[i].SetActive(false);
+		}
+	}
+
+	//今の背景を隠す
+	private void Change_ViewSpotInit () {
+		Views[ViewSpot].SetActive(false);
+	}
+
+	//背景nを表示し、現在地にする
+	private void Change_ViewSpot (int n) {
+		Views[n].SetActive(true);
+		ViewSpot = n;
+	}
+
+	//ViewReturn2があればそこへ（一段深い背景から）、無ければViewReturnへ戻る
+	private void ReturnView () {
+		if (ViewReturn2 != -1) {
+			int n = ViewReturn2;
+			ViewReturn2 = -1;
+			Change_ViewSpot(n);
+		} else {
+			Change_ViewSpot(ViewReturn);
+		}
+	}
+
+	//アイテムnを持つ。アイコンはUpdateで表示される
+	private void Dis_ItemGet (int n) {
+		ItemGet_Flag[n] = 1;
+		SoundManager.Instance.PlaySE(SE_ITEMGET);
+	}
+
+	//持っているアイテムを1回で選択、選択中にもう1回で拡大
+	private void Dis_ItemSelect (int n) {
+		if (n > ITEM_MAX || ItemGet_Flag[n] != 1) {
+			SoundManager.Instance.PlaySE(SE_CLICK);
+			return;
+		}
+		if (ItemSelect_Flag == n) {
+			if (ItemSelectBig_Flag != -1) {
+				Dis_ItemWindow_Close(ItemSelectBig_Flag);
+				ItemSelect_Flag = n;
+			}
+			Dis_ItemWindowRun(n);
+		} else {
+			ItemSelect_Flag = n;
+			SoundManager.Instance.PlaySE(SE_ITEMSELECT);
+		}
+	}
+
+	//アイテムウィンドウで拡大表示
+	private void Dis_ItemWindowRun (int n) {
+		ItemWindow_Flag = true;
+		ItemSelectBig_Flag = n;
+		Odd_ItemGets_Pos = ItemGets[n].transform.position;
+		Odd_ItemGets_Scale = ItemGets[n].transform.localScale;
+		ItemGets[n].transform.position = new Vector3(0, 0, Odd_ItemGets_Pos.z);
+		ItemGets[n].transform.localScale = Odd_ItemGets_Scale * 4;
+		if (ItemSelectBigSENot_Flag) {
+			ItemSelectBigSENot_Flag = false;
+		} else {
+			SoundManager.Instance.PlaySE(SE_ITEMSELECT);
+		}
+	}
+
+	//拡大を戻し、選択も外す
+	private void Dis_ItemWindow_Close (int n) {
+		ItemGets[n].transform.position = Odd_ItemGets_Pos;
+		ItemGets[n].transform.localScale = Odd_ItemGets_Scale;
+		ItemWindow_Flag = false;
+		ItemSelectBig_Flag = -1;
+		ItemSelect_Flag = -1;
+	}
+
+	//アプリから離れてNotInputAd_On秒経って戻ったら動画広告、AdWaitTime秒入力を待つ
+	private void NotInputAd () {
+		if (NotInputAd_TimeInputFlag && Time.realtimeSinceStartup - NotInputAd_OnTime >= NotInputAd_On) {
+			NotInputAd_OnTime = Time.realtimeSinceStartup;
+			PlayAdMovie();
+			StartCoroutine(GameWait(AdWaitTime));
+		}
+	}
+
+	//ドラッグ
+	void OnSwipe (object sender, CustomInputEventArgs e) {
+	}
+
+	//フリック中はタップにしない
+	void OnFlickStart (object sender, FlickEventArgs e) {
+		FlickFlag = true;
+	}
+
+	void OnFlickComplete (object sender, FlickEventArgs e) {
+		FlickFlag = false;
+	}
+
 }

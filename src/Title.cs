@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using GoogleMobileAds.Api;
 using UnityEngine.Analytics;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Title screen controller. It holds the loading screen for a fixed time, then unlocks the logo and
@@ -443,6 +444,45 @@ public class Title : MonoBehaviour
         }
     }
 
+    //はじめから：セーブを消してゲームへ
+    public void NewGame()
+    {
+        if (NowLoading_EndFlag)
+        {
+            Debug.Log("NewGame");
+            GameObject.Find("select_NewGame").GetComponent<Renderer>().enabled = true;
+            if (GameObject.Find("SoundTitleManager") != null)
+            {
+                SoundTitleManager.Instance.PlaySE(0);
+            }
+            else
+            {
+                SoundManager.Instance.PlaySE(0);
+            }
+            PlayerPrefs.DeleteAll();
+            SceneManager.LoadScene("GameMain");
+        }
+    }
+
+    //つづきから：セーブのままゲームへ
+    public void LoadGame()
+    {
+        if (NowLoading_EndFlag)
+        {
+            Debug.Log("LoadGame");
+            GameObject.Find("select_LoadGame").GetComponent<Renderer>().enabled = true;
+            if (GameObject.Find("SoundTitleManager") != null)
+            {
+                SoundTitleManager.Instance.PlaySE(0);
+            }
+            else
+            {
+                SoundManager.Instance.PlaySE(0);
+            }
+            SceneManager.LoadScene("GameMain");
+        }
+    }
+
     // Update is called once per frame
     void Update()
     {
@@ -554,7 +594,7 @@ public class Title : MonoBehaviour
             // 動画再生中は、動画再生が失敗しない限りOnFailedのActionが呼ばれます。
             // 動画再生が停止されない限りは、OnFinished(動画が最後まで再生完了)もしくは
             // OnSkipped(動画のスキップ)のどちらかのコールバックが一度呼ばれます。
-            SingletonMonoBehaviour<MovieAdManager>.Instance.Play(OnFinished, OnFailed, OnFailed);
+            SingletonMonoBehaviour<MovieAdManager>.Instance.Play(OnFinished, OnFailed, OnSkipped);
         }
     }
 
