@@ -176,7 +176,9 @@ public static class Host
 		GameObject bar = Sprite("BottomScreen", null, 0f, -4.2f, 6.4f, 1.2f);
 		for (int i = 0; i <= 6; i++)
 		{
-			Sprite("itemget" + i, bar, -2.7f + 0.9f * i, -4.2f, 0.8f, 0.8f).GetComponent<Renderer>().enabled = false;
+			GameObject item = Sprite("itemget" + i, bar, -2.7f + 0.9f * i, -4.2f, 0.8f, 0.8f);
+			item.GetComponent<Renderer>().enabled = false;
+			item.AddComponent<Item_Number>();
 		}
 		GameObject memo = GameObject.Find("itemget4");
 		Sprite("itemget4_Col", memo, memo.transform.position.x, -4.2f, 0.4f, 0.4f).GetComponent<Renderer>().enabled = false;
@@ -203,7 +205,11 @@ public static class Host
 	static GameObject Sprite(string name, GameObject parent, params float[] box)
 	{
 		GameObject go = new GameObject(name);
-		if (parent != null) go.transform.parent = parent.transform;
+		if (parent != null)
+		{
+			go.transform.parent = parent.transform;
+			go.transform.localPosition = Vector3.zero;
+		}
 		go.AddComponent<SpriteRenderer>();
 		if (box.Length == 4)
 		{
