@@ -68,9 +68,10 @@ namespace UnityEngine
 			return from.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
 		}
 
-		/// <summary>Ends every object (or all) and starts over with nothing: for a new run.</summary>
+		/// <summary>Drops every object without messages and starts over: for a new run.</summary>
 		public static void Reset()
 		{
+			foreach (GameObject go in objects) go.destroyed = true;
 			objects.Clear();
 			routines.Clear();
 			invokes.Clear();
