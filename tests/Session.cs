@@ -73,6 +73,11 @@ public static class Play
 		return counts.SelectMany((n, k) => Enumerable.Repeat("tap " + name + k, n)).ToArray();
 	}
 
+	public static string[] Repeat(string name, int count)
+	{
+		return Enumerable.Repeat("tap " + name, count).ToArray();
+	}
+
 	public static string[] Join(params object[] parts)
 	{
 		return parts.SelectMany(p => p as string[] ?? new[] { (string)p }).ToArray();

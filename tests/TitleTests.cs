@@ -42,11 +42,14 @@ public class TitleTests
 		Assert.True(Session.Shown("select_Other"));
 		s.Do("wait 2.1");
 		Assert.False(Session.Shown("select_Other"));
-		string late = s.Do("wait 50", "tap Other");
+		UnityEngine.Advertisements.Advertisement.Result = UnityEngine.Advertisements.ShowResult.Skipped;
+		string late;
+		try { late = s.Do("wait 50", "tap Other"); }
+		finally { UnityEngine.Advertisements.Advertisement.Result = UnityEngine.Advertisements.ShowResult.Finished; }
 		Assert.Contains("♪ SoundTitleManager plays TitleSE0", late);
 		Assert.Contains("Video ad shown", late);
 		Assert.Equal(1, Session.Counters.AnTitle_UnityAds);
-		Assert.Equal(1, Session.Counters.AnTitle_UnityAds_OnFinished);
+		Assert.Equal(1, Session.Counters.AnTitle_UnityAds_OnSkipped);
 		Assert.Equal(2, Session.Counters.AnTitle_OtherApp_Page);
 	}
 
