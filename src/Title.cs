@@ -449,18 +449,8 @@ public class Title : MonoBehaviour
     {
         if (NowLoading_EndFlag)
         {
-            Debug.Log("NewGame");
-            GameObject.Find("select_NewGame").GetComponent<Renderer>().enabled = true;
-            if (GameObject.Find("SoundTitleManager") != null)
-            {
-                SoundTitleManager.Instance.PlaySE(0);
-            }
-            else
-            {
-                SoundManager.Instance.PlaySE(0);
-            }
             PlayerPrefs.DeleteAll();
-            SceneManager.LoadScene("GameMain");
+            GameStart("select_NewGame");
         }
     }
 
@@ -469,18 +459,24 @@ public class Title : MonoBehaviour
     {
         if (NowLoading_EndFlag)
         {
-            Debug.Log("LoadGame");
-            GameObject.Find("select_LoadGame").GetComponent<Renderer>().enabled = true;
-            if (GameObject.Find("SoundTitleManager") != null)
-            {
-                SoundTitleManager.Instance.PlaySE(0);
-            }
-            else
-            {
-                SoundManager.Instance.PlaySE(0);
-            }
-            SceneManager.LoadScene("GameMain");
+            GameStart("select_LoadGame");
         }
+    }
+
+    //選んだボタンを光らせ、クリック音を鳴らしてゲームへ
+    void GameStart(string select)
+    {
+        Debug.Log(select);
+        GameObject.Find(select).GetComponent<Renderer>().enabled = true;
+        if (GameObject.Find("SoundTitleManager") != null)
+        {
+            SoundTitleManager.Instance.PlaySE(0);
+        }
+        else
+        {
+            SoundManager.Instance.PlaySE(0);
+        }
+        SceneManager.LoadScene("GameMain");
     }
 
     // Update is called once per frame

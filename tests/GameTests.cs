@@ -141,7 +141,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G7_InOrderBadgesLightTheSpotlight()
+	public void G7_G8_InOrderBadgesLightTheSpotlightThenPhotosAndTheExitPadGiveTheSecondEnding()
 	{
 		Session s = Game();
 		s.Do(Play.AllBadges);
@@ -151,16 +151,6 @@ public class GameTests
 		Assert.True(Session.Field<bool>("Prog_Gimmic_BadgeInput_Flag"));
 		Assert.True(Session.Shown("42_zoom36_3"));
 		Assert.True(Session.Shown("32_zoom26_2_BadgeClear"));
-	}
-
-	[Fact]
-	public void G8_PhotosAndTheExitPadGiveTheSecondEnding()
-	{
-		Session s = Game();
-		s.Do(Play.AllBadges);
-		s.Do(Play.ToPanel);
-		s.Do(Play.Place(4, 7, 1, 6, 3, 5, 2, 8));
-		s.Do("wait 1.6");
 		s.Do(Play.Photos);
 		Assert.Equal(new[] { 6, 1, 24, 2 }, Session.Field<int[]>("PaintingBtn"));
 		Assert.True(Session.Shown("42_zoom36_4"));
