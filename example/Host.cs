@@ -2,6 +2,7 @@
 // "Ending" scenes' own objects and wires what the inspector would (placeholder clips, addresses
 // and ad ids), starts "Title", runs frames at a fixed step and reads typed commands.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -61,10 +62,10 @@ public static class Host
 		switch (words[0])
 		{
 			case "tap": Tap(arg); break;
-			case "wait": Frames(float.Parse(arg)); break;
+			case "wait": Frames(float.Parse(arg, CultureInfo.InvariantCulture)); break;
 			case "background":
 				EngineLoop.ApplicationPause(true);
-				EngineLoop.Away(float.Parse(arg));
+				EngineLoop.Away(float.Parse(arg, CultureInfo.InvariantCulture));
 				EngineLoop.ApplicationPause(false);
 				EngineLoop.Frame(Step);
 				break;

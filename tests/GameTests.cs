@@ -141,7 +141,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G7_G8_InOrderBadgesLightTheSpotlightThenPhotosAndTheExitPadGiveTheSecondEnding()
+	public void G8_AfterTheSpotlightPhotosAndTheExitPadGiveTheSecondEnding()
 	{
 		Session s = Game();
 		s.Do(Play.AllBadges);
