@@ -99,7 +99,7 @@ public static class Host
 		}
 		BoxCollider2D box = go.GetComponent<BoxCollider2D>();
 		if (box == null) { Console.WriteLine(name + " has no collider"); return; }
-		Vector3 point = Camera.main.WorldToScreenPoint(box.center);
+		Vector3 point = Camera.main.WorldToScreenPoint(go.transform.position);
 		EngineLoop.Mouse(point, true);
 		EngineLoop.Frame(Step);
 		EngineLoop.Mouse(point, false);

@@ -19,7 +19,6 @@ namespace GoogleMobileAds.Api
 		readonly string adUnitId;
 		bool loaded;
 
-		public event EventHandler<EventArgs> OnAdLoaded;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 
 		public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
@@ -32,7 +31,6 @@ namespace GoogleMobileAds.Api
 				return;
 			}
 			loaded = true;
-			if (OnAdLoaded != null) OnAdLoaded(this, EventArgs.Empty);
 		}
 
 		public bool IsLoaded() { return loaded; }
@@ -43,7 +41,5 @@ namespace GoogleMobileAds.Api
 			loaded = false;
 			Debug.Log("Interstitial ad shown: " + adUnitId);
 		}
-
-		public void Destroy() { loaded = false; }
 	}
 }

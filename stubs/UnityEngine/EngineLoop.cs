@@ -33,7 +33,6 @@ namespace UnityEngine
 
 		/// <summary>Builds the named scene's own objects; set by the host.</summary>
 		public static Action<string> SceneBuilder;
-		public static string SceneName { get; private set; }
 
 		/// <summary>Every live object, roots in creation order, each followed by its children.</summary>
 		public static IEnumerable<GameObject> Scene()
@@ -44,22 +43,13 @@ namespace UnityEngine
 			}
 		}
 
-		static IEnumerable<GameObject> Tree(GameObject go)
+		static IEnumerable<GameObject> Tree(GameObject go, bool activeOnly = false)
 		{
 			yield return go;
 			foreach (Transform child in go.transform.children.ToList())
 			{
-				foreach (GameObject g in Tree(child.gameObject)) yield return g;
-			}
-		}
-
-		static IEnumerable<GameObject> ActiveTree(GameObject go)
-		{
-			yield return go;
-			foreach (Transform child in go.transform.children.ToList())
-			{
-				if (!child.gameObject.active) continue;
-				foreach (GameObject g in ActiveTree(child.gameObject)) yield return g;
+				if (activeOnly && !child.gameObject.active) continue;
+				foreach (GameObject g in Tree(child.gameObject, activeOnly)) yield return g;
 			}
 		}
 
@@ -84,7 +74,6 @@ namespace UnityEngine
 		{
 			pendingScene = null;
 			foreach (GameObject go in Scene().Where(o => !Root(o).kept).ToList()) End(go);
-			SceneName = name;
 			building = true;
 			try { SceneBuilder(name); } finally { building = false; }
 			foreach (GameObject root in objects.Where(o => o.transform.parent == null).ToList()) Wake(root);
@@ -115,42 +104,32 @@ namespace UnityEngine
 		internal static void Wake(GameObject root)
 		{
 			if (!root.activeInHierarchy) return;
-			foreach (GameObject go in ActiveTree(root).ToList())
-			{
-				foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToList())
-				{
-					if (b.awoken) continue;
-					b.awoken = true;
-					b.Send("Awake");
-					if (b.enabled) b.Send("OnEnable");
-				}
-			}
+			foreach (MonoBehaviour b in Behaviours(Tree(root, true)).Where(b => !b.awoken)) Enable(b);
 		}
 
 		internal static void ActiveChanged(GameObject root, bool active)
 		{
 			if (building) return;
-			foreach (GameObject go in ActiveTree(root).ToList())
+			foreach (MonoBehaviour b in Behaviours(Tree(root, true)))
 			{
-				foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToList())
+				if (active)
 				{
-					if (!active)
-					{
-						routines.RemoveAll(r => r.owner == b);
-						if (b.awoken && b.enabled) b.Send("OnDisable");
-					}
-					else if (!b.awoken)
-					{
-						b.awoken = true;
-						b.Send("Awake");
-						if (b.enabled) b.Send("OnEnable");
-					}
-					else if (b.enabled)
-					{
-						b.Send("OnEnable");
-					}
+					Enable(b);
+					continue;
 				}
+				routines.RemoveAll(r => r.owner == b);
+				if (b.awoken && b.enabled) b.Send("OnDisable");
 			}
+		}
+
+		static void Enable(MonoBehaviour b)
+		{
+			if (!b.awoken)
+			{
+				b.awoken = true;
+				b.Send("Awake");
+			}
+			if (b.enabled) b.Send("OnEnable");
 		}
 
 		internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator routine)

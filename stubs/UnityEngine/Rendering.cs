@@ -21,8 +21,6 @@ namespace UnityEngine
 	{
 		public Vector2 size = new Vector2(1f, 1f);
 
-		public Vector3 center { get { return transform.position; } }
-
 		internal override bool Contains(Vector2 point)
 		{
 			Vector3 c = transform.position;
