@@ -97,8 +97,7 @@ public static class Host
 			EngineLoop.Frame(Step);
 			return;
 		}
-		BoxCollider2D box = go.GetComponent<BoxCollider2D>();
-		if (box == null) { Console.WriteLine(name + " has no collider"); return; }
+		if (go.GetComponent<BoxCollider2D>() == null) { Console.WriteLine(name + " has no collider"); return; }
 		Vector3 point = Camera.main.WorldToScreenPoint(go.transform.position);
 		EngineLoop.Mouse(point, true);
 		EngineLoop.Frame(Step);
