@@ -37,11 +37,13 @@ namespace UnityEngine
 		/// <summary>Every live object, roots in creation order, each followed by its children.</summary>
 		public static IEnumerable<GameObject> Scene()
 		{
-			foreach (GameObject root in objects.Where(o => o.transform.parent == null).ToList())
+			foreach (GameObject root in Roots())
 			{
 				foreach (GameObject go in Tree(root)) yield return go;
 			}
 		}
+
+		static List<GameObject> Roots() { return objects.Where(o => o.transform.parent == null).ToList(); }
 
 		static IEnumerable<GameObject> Tree(GameObject go, bool activeOnly = false)
 		{
@@ -76,7 +78,7 @@ namespace UnityEngine
 			foreach (GameObject go in Scene().Where(o => !Root(o).kept).ToList()) End(go);
 			building = true;
 			try { SceneBuilder(name); } finally { building = false; }
-			foreach (GameObject root in objects.Where(o => o.transform.parent == null).ToList()) Wake(root);
+			foreach (GameObject root in Roots()) Wake(root);
 		}
 
 		internal static void RequestScene(string name) { pendingScene = name; }
