@@ -26,6 +26,8 @@ public static class Host
 		Application.systemLanguage = SystemLanguage.Japanese;
 		SystemInfo.deviceModel = "PC";
 		PlayerPrefs.FilePath = "PlayerPrefs.txt";
+		Screen.width = 640;
+		Screen.height = 960;
 		for (int i = 0; i + 1 < args.Length; i += 2)
 		{
 			string value = args[i + 1];
@@ -36,6 +38,11 @@ public static class Host
 				case "--device": SystemInfo.deviceModel = value; break;
 				case "--seed": UnityEngine.Random.InitState(int.Parse(value)); break;
 				case "--prefs": PlayerPrefs.FilePath = value; break;
+				case "--screen":
+					string[] size = value.Split('x');
+					Screen.width = int.Parse(size[0]);
+					Screen.height = int.Parse(size[1]);
+					break;
 			}
 		}
 		EngineLoop.SceneBuilder = BuildScene;
@@ -112,6 +119,8 @@ public static class Host
 		Renderer renderer = go.GetComponent<Renderer>();
 		Console.WriteLine(name + ": active " + go.activeInHierarchy + ", renderer " + (renderer == null ? "none" : renderer.enabled ? "on" : "off")
 			+ ", position " + go.transform.position + ", scale " + go.transform.localScale);
+		Camera cam = go.GetComponent<Camera>();
+		if (cam != null) Console.WriteLine("  camera rect " + cam.rect);
 		foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>().Where(c => c.GetType().Assembly != typeof(MonoBehaviour).Assembly))
 		{
 			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))

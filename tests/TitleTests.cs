@@ -23,14 +23,9 @@ public class TitleTests
 	[Fact]
 	public void T1_CameraIsLetterboxedOnAWiderScreen()
 	{
-		Screen.width = 1536; Screen.height = 2048;
-		try
-		{
-			new Session().Do("wait 0.1");
-			Assert.Equal(0.0556f, Camera.main.rect.x, 3);
-			Assert.Equal(0.8889f, Camera.main.rect.width, 3);
-		}
-		finally { Screen.width = 640; Screen.height = 960; }
+		new Session("--screen", "1536x2048").Do("wait 0.1");
+		Assert.Equal(0.0556f, Camera.main.rect.x, 3);
+		Assert.Equal(0.8889f, Camera.main.rect.width, 3);
 	}
 
 	[Fact]
