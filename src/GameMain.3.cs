@@ -42,11 +42,11 @@ public partial class GameMain : MonoBehaviour {
 				UIObj.GetComponent<StartOptions>().Invoke("LoadEnding", UIObj.GetComponent<StartOptions>().fadeColorAnimationClip.length * 0.5f);
 				Debug.Log("エンディングへ");
 
-				// The current transition's nameHash on layer 0 is read here so the next line can
+				// The current state's hash on layer 0 is read here so the next line can
 				// restart that state from time 0. Without the restart, the fade could begin part
 				// way through.
-				AnimatorTransitionInfo animInfo = GameObject.Find("FadeImage").GetComponent<Animator>().GetAnimatorTransitionInfo(0);
-				GameObject.Find("FadeImage").GetComponent<Animator>().Play(animInfo.nameHash, 0, 0.0f);
+				AnimatorStateInfo animInfo = GameObject.Find("FadeImage").GetComponent<Animator>().GetCurrentAnimatorStateInfo(0);
+				GameObject.Find("FadeImage").GetComponent<Animator>().Play(animInfo.fullPathHash, 0, 0.0f);
 				// The fade trigger is set after the restart. Setting it first would let the
 				// restart overwrite the transition it starts.
 				UIObj.GetComponent<StartOptions>().animColorFade.SetTrigger("fade");

@@ -25,6 +25,9 @@ public partial class GameMain : MonoBehaviour
 			if (Input.GetMouseButtonDown (0)) {
 				OnTouchStart_x = Input.mousePosition.x; //タップした位置を取得
 				OnTouchStart_y = Input.mousePosition.y; //タップした位置を取得
+			}
+			// 離した位置で判定する
+			if (Input.GetMouseButtonUp (0)) {
 				bool Description_Touch_Flag = false;
 
 				string touchLog = string.Format ("OnTouchEnd X={0} Y={1}", Input.mousePosition.x, Input.mousePosition.y);
@@ -1887,10 +1890,11 @@ public partial class GameMain : MonoBehaviour
 						if (colliderArr.Length >= 1) {
 							for (int j = 0; j < colliderArr.Length; ++j) {
 								// If the pencil is enlarged and the sharpener selected, tapping
-								// the pencil sharpens it. The break lets the later checks run for
-								// the same tap.
+								// the pencil sharpens it. The flag keeps the later checks from
+								// taking the same tap.
 								if(ItemSelectBig_Flag == 1 && colliderArr[j].name == "itemget1" && ItemSelect_Flag == 2 && Prog_Item_PencilShaved_Flag == false && Prog_Item_Pencil_Flag == true && Prog_Item_Sharpener_Flag == true){
 									StartCoroutine("PencilShavedClear");//けずる
+									ItemSelect_PencilOne_Flag = true;
 									break;
 								}else if(ItemSelectBig_Flag == 2 && colliderArr[j].name == "itemget2" && ItemSelect_Flag == 1 && Prog_Item_PencilShaved_Flag == false && Prog_Item_Pencil_Flag == true && Prog_Item_Sharpener_Flag == true){												
 									ItemSelectBigSENot_Flag = true;
@@ -1905,6 +1909,7 @@ public partial class GameMain : MonoBehaviour
 									return;
 								}else if(ItemSelectBig_Flag == 4 && colliderArr[j].name == "itemget4" && ItemSelect_Flag == 1 && Prog_Item_PencilShaved_Flag == true && Prog_Item_MemoFill_Flag == false){
 									StartCoroutine("MemoFillClear");
+									ItemSelect_PencilOne_Flag = true;
 									break;
 								}else if(ItemSelectBig_Flag == 4 && colliderArr[j].name == "itemget4_Col" && Prog_Item_MemoFill_Flag == true){
 									ItemGets[4].GetComponent<Item_Number>().SetItem (5);

@@ -275,12 +275,13 @@ public partial class GameMain: MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The button lights for 0.2 seconds and then turns off. PhotoBtnNoFlag is read again after the
-	/// wait, and it covers 0 to 25. Any other value shows nothing.
+	/// The button lights for 0.2 seconds and then turns off. The number is kept for the turn-off,
+	/// and it covers 0 to 25. Any other value shows nothing.
 	/// </summary>
 	IEnumerator PhotoBtnBlink() {
+		int BtnNo = PhotoBtnNoFlag;
 		SoundManager.Instance.PlaySE (24);
-		switch (PhotoBtnNoFlag) {
+		switch (BtnNo) {
 		case 0:
 			Obj_47_Btn.GetComponent<Renderer>().enabled = true;
 			break;
@@ -361,7 +362,7 @@ public partial class GameMain: MonoBehaviour {
 			break;
 		}
 		yield return new WaitForSeconds(0.2f);
-		switch (PhotoBtnNoFlag) {
+		switch (BtnNo) {
 		case 0:
 			Obj_47_Btn.GetComponent<Renderer>().enabled = false;
 			break;

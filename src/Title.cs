@@ -164,12 +164,6 @@ public class Title : MonoBehaviour
                 }
                 else
                 {
-                    SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_iMobileBanner++;
-                    Analytics.CustomEvent("Title", new Dictionary<string, object>
-                    {
-                        { "AnTitle_iMobileBanner", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_iMobileBanner},
-                    });
-
                     IMobileSdkAdsUnityPlugin.registerInline(UIObj.GetComponent<StartOptions>().i_IMOBILE_BANNER_PID, UIObj.GetComponent<StartOptions>().i_IMOBILE_BANNER_MID, UIObj.GetComponent<StartOptions>().i_IMOBILE_BANNER_SID);//pid,mid,sid
                     IMobileSdkAdsUnityPlugin.start(UIObj.GetComponent<StartOptions>().i_IMOBILE_BANNER_SID);
                     IMobileSdkAdsUnityPlugin.show(UIObj.GetComponent<StartOptions>().i_IMOBILE_BANNER_SID, IMobileSdkAdsUnityPlugin.AdType.Banner, IMobileSdkAdsUnityPlugin.AdAlignPosition.Center, IMobileSdkAdsUnityPlugin.AdValignPosition.Top);
@@ -419,21 +413,11 @@ public class Title : MonoBehaviour
                 {
 
                     GameObject.Find("AdMobManager(Clone)").GetComponent<AdMobManager>().displayInterstitial();
-                    SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_OtherApp_Page++;
-                    Analytics.CustomEvent("Title", new Dictionary<string, object>
-                    {
-                        { "AnTitle_OtherApp_Page", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_OtherApp_Page },
-                    });
                 }
                 //iOS
                 else if (Application.platform == RuntimePlatform.IPhonePlayer)
                 {
                     GameObject.Find("AdMobManager(Clone)").GetComponent<AdMobManager>().displayInterstitial();
-                    SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_OtherApp_Page++;
-                    Analytics.CustomEvent("Title", new Dictionary<string, object>
-                    {
-                        { "AnTitle_OtherApp_Page", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_OtherApp_Page },
-                    });
                 }
                 else
                 {

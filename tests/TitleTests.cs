@@ -45,7 +45,7 @@ public class TitleTests
 		Assert.Contains("Video ad shown", late);
 		Assert.Equal(1, Session.Counters.AnTitle_UnityAds);
 		Assert.Equal(1, Session.Counters.AnTitle_UnityAds_OnSkipped);
-		Assert.Equal(2, Session.Counters.AnTitle_OtherApp_Page);
+		Assert.Equal(1, Session.Counters.AnTitle_OtherApp_Page);
 	}
 
 	[Theory]

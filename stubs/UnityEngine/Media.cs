@@ -4,18 +4,18 @@ using System;
 
 namespace UnityEngine
 {
-	public struct AnimatorTransitionInfo
+	public struct AnimatorStateInfo
 	{
-		public int nameHash { get; internal set; }
+		public int fullPathHash { get; internal set; }
 	}
 
 	public class Animator : Behaviour
 	{
 		int stateHash;
 
-		public AnimatorTransitionInfo GetAnimatorTransitionInfo(int layerIndex)
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
 		{
-			return new AnimatorTransitionInfo { nameHash = stateHash };
+			return new AnimatorStateInfo { fullPathHash = stateHash };
 		}
 
 		public void Play(int stateNameHash, int layer, float normalizedTime)
