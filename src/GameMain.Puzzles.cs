@@ -201,7 +201,7 @@ public partial class GameMain: MonoBehaviour {
 				// This is the count of badges placed. It is compared with the count collected, and
 				// while they are equal, no more can be placed.
 				Prog_Gimmic_BadgeInputOrder_Flag++;
-				SoundManager.Instance.PlaySE (20);
+				SoundManager.Instance.PlaySE (SE_1PENCEDROP);
 				// The digits are joined with no separator, so an empty slot shows as "-1" inside
 				// the string.
 				Debug.Log ("◆◆◆BadgeInputBtn:" + BadgeInputBtn[0] + BadgeInputBtn[1] + BadgeInputBtn[2] + BadgeInputBtn[3] +
@@ -220,7 +220,7 @@ public partial class GameMain: MonoBehaviour {
 					if (!Prog_Gimmic_BadgeCorrect_Flag)
 						StartCoroutine ("GameClear1");
 					else
-						SoundManager.Instance.PlaySE (19);
+						SoundManager.Instance.PlaySE (SE_CAGEOPEN);
 				}
 				//ドアに入る時に再びバッジを入力し直す
 				else if (Prog_Gimmic_BadgeCorrect_Flag && BadgeInputBtn[0] == 4 && BadgeInputBtn[1] == 7 && BadgeInputBtn[2] == 1
@@ -228,10 +228,10 @@ public partial class GameMain: MonoBehaviour {
 					StartCoroutine ("BadgeInputClear");
 				}
 			} else {
-				SoundManager.Instance.PlaySE (0);
+				SoundManager.Instance.PlaySE (SE_CLICK);
 			}
 		} else {
-			SoundManager.Instance.PlaySE (0);
+			SoundManager.Instance.PlaySE (SE_CLICK);
 		}
 	}
 
@@ -265,12 +265,12 @@ public partial class GameMain: MonoBehaviour {
 			Debug.Log ("絵：" + PaintingBtn[0] + PaintingBtn[1] + PaintingBtn[2] + PaintingBtn[3]);
 			//画像のナンバーを入れる
 			if (PaintingBtn [0] == 6 && PaintingBtn [1] == 1 && PaintingBtn [2] == 24 && PaintingBtn [3] == 2) {
-				SoundManager.Instance.PlaySE (18);
+				SoundManager.Instance.PlaySE (SE_EGGOPEN);
 				Prog_Gimmic_PaintingBtn_Flag = true;
 				Obj_42_zoom36_4.GetComponent<Renderer>().enabled = true;
 			}
 		}else {
-			SoundManager.Instance.PlaySE (0);
+			SoundManager.Instance.PlaySE (SE_CLICK);
 		}
 	}
 
@@ -280,7 +280,7 @@ public partial class GameMain: MonoBehaviour {
 	/// </summary>
 	IEnumerator PhotoBtnBlink() {
 		int BtnNo = PhotoBtnNoFlag;
-		SoundManager.Instance.PlaySE (24);
+		SoundManager.Instance.PlaySE (SE_S3);
 		switch (BtnNo) {
 		case 0:
 			Obj_47_Btn.GetComponent<Renderer>().enabled = true;
@@ -451,7 +451,7 @@ public partial class GameMain: MonoBehaviour {
 		InputWait_Flag = true;
 		//扉が横にスライドして開く
 		Prog_Gimmic_DoorOpen1_Flag = true;
-		SoundManager.Instance.PlaySE (13);
+		SoundManager.Instance.PlaySE (SE_DOOROPEN);
 		yield return new WaitForSeconds(0.9f);
 
 		// The view changes only after the door sound has had 0.9 seconds to play.
@@ -473,7 +473,7 @@ public partial class GameMain: MonoBehaviour {
 		Prog_Gimmic_ExitPad_Flag = true;
 		//扉が横にスライドして開く
 		Prog_Gimmic_DoorOpen2_Flag = true;
-		SoundManager.Instance.PlaySE (13);
+		SoundManager.Instance.PlaySE (SE_DOOROPEN);
 		yield return new WaitForSeconds(0.9f);
 
 		Change_ViewSpot (40);
@@ -491,7 +491,7 @@ public partial class GameMain: MonoBehaviour {
 		InputWait_Flag = true;
 		ItemGets [1].GetComponent<Item_Number>().SetItem(2);
 		yield return new WaitForSeconds(0.05f);
-		SoundManager.Instance.PlaySE (23);	
+		SoundManager.Instance.PlaySE (SE_S2);	
 		yield return new WaitForSeconds(2.4f);
 		Prog_Item_PencilShaved_Flag = true;	//正解
 		ItemGets [1].GetComponent<Item_Number>().SetItem(3);
@@ -504,7 +504,7 @@ public partial class GameMain: MonoBehaviour {
 		// The memo moves through images 2, 3 and 4 over 2.5 seconds, and input is blocked until it
 		// ends.
 		InputWait_Flag = true;
-		SoundManager.Instance.PlaySE (22);
+		SoundManager.Instance.PlaySE (SE_S1);
 		ItemGets [4].GetComponent<Item_Number>().SetItem(2);
 		yield return new WaitForSeconds(1f);
 		ItemGets [4].GetComponent<Item_Number>().SetItem(3);
@@ -540,7 +540,7 @@ public partial class GameMain: MonoBehaviour {
 	/// </summary>
 	IEnumerator Badge1Clear() {
 		InputWait_Flag = true;
-		SoundManager.Instance.PlaySE (17);
+		SoundManager.Instance.PlaySE (SE_1PENCEPUT);
 		yield return new WaitForSeconds(1f);
 		Change_ViewSpotInit ();
 		ReturnView();
@@ -558,7 +558,7 @@ public partial class GameMain: MonoBehaviour {
 
 	IEnumerator Badge2Clear() {
 		InputWait_Flag = true;
-		SoundManager.Instance.PlaySE (17);
+		SoundManager.Instance.PlaySE (SE_1PENCEPUT);
 		yield return new WaitForSeconds(1f);
 		Change_ViewSpotInit ();
 		ReturnView();
@@ -572,7 +572,7 @@ public partial class GameMain: MonoBehaviour {
 
 	IEnumerator Badge3Clear() {
 		InputWait_Flag = true;
-		SoundManager.Instance.PlaySE (17);
+		SoundManager.Instance.PlaySE (SE_1PENCEPUT);
 		yield return new WaitForSeconds(1f);
 		Change_ViewSpotInit ();
 		ReturnView();
@@ -606,7 +606,7 @@ public partial class GameMain: MonoBehaviour {
 	}
 	IEnumerator Badge4Clear() {
 		InputWait_Flag = true;
-		SoundManager.Instance.PlaySE (17);
+		SoundManager.Instance.PlaySE (SE_1PENCEPUT);
 		yield return new WaitForSeconds(1f);
 		Change_ViewSpotInit ();
 		ReturnView();
@@ -620,7 +620,7 @@ public partial class GameMain: MonoBehaviour {
 
 	IEnumerator Badge5Clear() {
 		InputWait_Flag = true;
-		SoundManager.Instance.PlaySE (17);
+		SoundManager.Instance.PlaySE (SE_1PENCEPUT);
 		yield return new WaitForSeconds(1f);
 		Change_ViewSpotInit ();
 		ReturnView();
@@ -634,7 +634,7 @@ public partial class GameMain: MonoBehaviour {
 
 	IEnumerator Badge6Clear() {
 		InputWait_Flag = true;
-		SoundManager.Instance.PlaySE (17);
+		SoundManager.Instance.PlaySE (SE_1PENCEPUT);
 		yield return new WaitForSeconds(1f);
 		Change_ViewSpotInit ();
 		ReturnView();
@@ -648,7 +648,7 @@ public partial class GameMain: MonoBehaviour {
 
 	IEnumerator Badge7Clear() {
 		InputWait_Flag = true;
-		SoundManager.Instance.PlaySE (17);
+		SoundManager.Instance.PlaySE (SE_1PENCEPUT);
 		yield return new WaitForSeconds(1f);
 		Change_ViewSpotInit ();
 		ReturnView();
@@ -667,7 +667,7 @@ public partial class GameMain: MonoBehaviour {
 	IEnumerator BadgeInputClear() {
 		InputWait_Flag = true;
 		Prog_Gimmic_BadgeInput_Flag = true;
-		SoundManager.Instance.PlaySE (18);
+		SoundManager.Instance.PlaySE (SE_EGGOPEN);
 		yield return new WaitForSeconds(1.5f);
 		Obj_32_zoom26_2_BadgeClear.GetComponent<Renderer>().enabled = true;
 		Obj_42_zoom36_3.GetComponent<Renderer>().enabled = true;	//スポットライト

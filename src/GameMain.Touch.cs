@@ -68,7 +68,7 @@ public partial class GameMain : MonoBehaviour
 									Description_Touch_Flag = true;
 									DescriptionFlag = false;
 									DescriptionObj.SetActive (false);
-									SoundManager.Instance.PlaySE (0);
+									SoundManager.Instance.PlaySE (SE_CLICK);
 								}
 								// Returning skips the FirstItemGet_Flag handling at the end of the
 								// method for this tap.
@@ -77,7 +77,7 @@ public partial class GameMain : MonoBehaviour
 								switch (target.name) {
 								case "Opening_jp":
 									OPObj.SetActive (false);
-									SoundManager.Instance.PlaySE (0);
+									SoundManager.Instance.PlaySE (SE_CLICK);
 									Description_Touch_Flag = true;
 									// Opening_jp and Opening_us do the same thing. Both enable
 									// view 0 and start idle tracking.
@@ -87,7 +87,7 @@ public partial class GameMain : MonoBehaviour
 									break;
 								case "Opening_us":
 									OPObj.SetActive (false);
-									SoundManager.Instance.PlaySE (0);
+									SoundManager.Instance.PlaySE (SE_CLICK);
 									Description_Touch_Flag = true;
 									Views [0].SetActive (true);
 									OPEnd_Flag = true;
@@ -174,35 +174,35 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (1);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_2":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (2);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_3":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (3);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_4":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (4);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_5":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (5);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_6":
 									// Once badge 6 is solved, view 6 can no longer be entered and
@@ -212,9 +212,9 @@ public partial class GameMain : MonoBehaviour
 										ViewReturn = ViewSpot;
 										Change_ViewSpot (6);
 										Description_Touch_Flag = true;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "move_view_7":
@@ -224,9 +224,9 @@ public partial class GameMain : MonoBehaviour
 										ViewReturn = ViewSpot;
 										Change_ViewSpot (7);
 										Description_Touch_Flag = true;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "move_view_8":
@@ -236,9 +236,9 @@ public partial class GameMain : MonoBehaviour
 										ViewReturn = ViewSpot;
 										Change_ViewSpot (8);
 										Description_Touch_Flag = true;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "move_view_9":
@@ -246,35 +246,35 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (9);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_10":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (10);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_11":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (11);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_12":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (12);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_13":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (13);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_14":
 									// View 14 closes once badge 3 is solved.
@@ -283,9 +283,9 @@ public partial class GameMain : MonoBehaviour
 										ViewReturn = ViewSpot;
 										Change_ViewSpot (14);
 										Description_Touch_Flag = true;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "move_view_15":
@@ -295,9 +295,9 @@ public partial class GameMain : MonoBehaviour
 										ViewReturn = ViewSpot;
 										Change_ViewSpot (15);
 										Description_Touch_Flag = true;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "move_view_16":
@@ -305,49 +305,49 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (16);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_17":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (17);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_18":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
                                     Change_ViewSpot (18);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 								    break;
 								case "move_view_19":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (19);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 								    break;
 								case "move_view_20":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (20);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_21":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (21);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_22":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (22);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_23":
 									Change_ViewSpotInit();
@@ -357,7 +357,7 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (23);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									//広告を挿入
 									PlayAdMovie();
 									Debug.Log("UnityAds実行タイミング");
@@ -370,49 +370,49 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (24);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_25":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (25);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_26":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (26);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_27":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (27);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_28":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (28);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_29":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (29);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_30":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (30);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_31":
 									Change_ViewSpotInit();
@@ -420,14 +420,14 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (31);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_32":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (32);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_33":
 									// The badge input view opens only until the badge input is
@@ -439,9 +439,9 @@ public partial class GameMain : MonoBehaviour
 										ViewReturn2 = ViewSpot;
 										Change_ViewSpot (33);
 										Description_Touch_Flag = true;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 									} else {
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "move_view_34":
@@ -449,28 +449,28 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (34);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_35":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (35);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_36":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (36);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_37":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (37);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_38":
 									// View 38 closes once badge 2 is solved.
@@ -479,9 +479,9 @@ public partial class GameMain : MonoBehaviour
 										ViewReturn = ViewSpot;
 										Change_ViewSpot (38);
 										Description_Touch_Flag = true;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "move_view_39":
@@ -489,14 +489,14 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (39);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_40":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (40);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_41":
 									// View 41 closes once badge 1 is solved.
@@ -505,9 +505,9 @@ public partial class GameMain : MonoBehaviour
 										ViewReturn2 = ViewSpot;
 										Change_ViewSpot (41);
 										Description_Touch_Flag = true;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "move_view_42":
@@ -515,7 +515,7 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (42);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_43":
 									// View 43 closes once badge 8 is solved.
@@ -524,9 +524,9 @@ public partial class GameMain : MonoBehaviour
 										ViewReturn2 = ViewSpot;
 										Change_ViewSpot (43);
 										Description_Touch_Flag = true;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "move_view_44":
@@ -534,63 +534,63 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (44);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_45":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (45);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_46":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (46);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_47":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot (47);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_48":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (48);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_49":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (49);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_50":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (50);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_51":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (51);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_52":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (52);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								// The L and R buttons on views 0 to 5 move around a ring: 0 to 5
 								// with L and 0 to 1 with R. Each step is one view, and the ends
@@ -600,84 +600,84 @@ public partial class GameMain : MonoBehaviour
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (5);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_0":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (1);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_1":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (0);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_1":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (2);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_2":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (1);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_2":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (3);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_3":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (2);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_3":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (4);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_4":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (3);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_4":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (5);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_5":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (4);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_5":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
 									Change_ViewSpot (0);
 									Description_Touch_Flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								// The Return cases all do the same thing. The destination comes
 								// from ReturnView, not from the object's number.
@@ -721,7 +721,7 @@ public partial class GameMain : MonoBehaviour
 										Obj_9_zoom3_3.GetComponent<Renderer>().enabled = false;
 										Prog_Gimmic_Loupe9_2_Flag = false;
 										Prog_Gimmic_Loupe9_3_Flag = false;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 									}else{
 										Change_ViewSpotInit();
 	                                    ReturnView();
@@ -735,7 +735,7 @@ public partial class GameMain : MonoBehaviour
 										Obj_10_zoom4_3.GetComponent<Renderer>().enabled = false;
 										Prog_Gimmic_Loupe10_2_Flag = false;
 										Prog_Gimmic_Loupe10_3_Flag = false;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 									}else{
 										Change_ViewSpotInit();
 	                                    ReturnView();
@@ -935,7 +935,7 @@ public partial class GameMain : MonoBehaviour
 										Obj_52_zoom46_3.GetComponent<Renderer>().enabled = false;
 										Prog_Gimmic_Loupe52_2_Flag = false;
 										Prog_Gimmic_Loupe52_3_Flag = false;
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 									}else{
 										Change_ViewSpotInit();
 	                                    ReturnView();
@@ -953,7 +953,7 @@ public partial class GameMain : MonoBehaviour
 										Obj_32_zoom26_2_PencilNot.GetComponent<Renderer>().enabled = true;
 										Dis_ItemGet(1);//アイテム取得
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "16_zoom10_2_SharpenerNot":
@@ -967,7 +967,7 @@ public partial class GameMain : MonoBehaviour
 										Obj_16_zoom10_2_SharpenerNot.GetComponent<Renderer>().enabled = true;
 										Dis_ItemGet(2);//アイテム取得
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "4_base4_2_SharpenerNot":
@@ -980,7 +980,7 @@ public partial class GameMain : MonoBehaviour
 										Obj_16_zoom10_2_SharpenerNot.GetComponent<Renderer>().enabled = true;
 										Dis_ItemGet(2);//アイテム取得
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "31_zoom25_2_LoupeNot":
@@ -990,7 +990,7 @@ public partial class GameMain : MonoBehaviour
 										Obj_31_zoom25_2_LoupeNot.GetComponent<Renderer>().enabled = true;
 										Dis_ItemGet(3);//アイテム取得
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "16_zoom10_2_MemoNot":
@@ -1004,7 +1004,7 @@ public partial class GameMain : MonoBehaviour
 										Obj_16_zoom10_2_MemoNot.GetComponent<Renderer>().enabled = true;
 										Dis_ItemGet(4);//アイテム取得
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "4_base4_2_MemoNot":
@@ -1016,7 +1016,7 @@ public partial class GameMain : MonoBehaviour
 										Obj_16_zoom10_2_MemoNot.GetComponent<Renderer>().enabled = true;
 										Dis_ItemGet(4);//アイテム取得
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "43_Badge_Col":
@@ -1039,56 +1039,56 @@ public partial class GameMain : MonoBehaviour
 									if(Prog_Gimmic_BadgeGetOrder_Flag >= 1 && Prog_Gimmic_BadgeInput_Flag == false){
 										BadgeInput(0);
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "33_zoom27_2_Badge1":
 									if(Prog_Gimmic_BadgeGetOrder_Flag >= 1 && Prog_Gimmic_BadgeInput_Flag == false){
 										BadgeInput(1);
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "33_zoom27_2_Badge2":
 									if(Prog_Gimmic_BadgeGetOrder_Flag >= 1 && Prog_Gimmic_BadgeInput_Flag == false){
 										BadgeInput(2);
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "33_zoom27_2_Badge3":
 									if(Prog_Gimmic_BadgeGetOrder_Flag >= 1 && Prog_Gimmic_BadgeInput_Flag == false){
 										BadgeInput(3);
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "33_zoom27_2_Badge4":
 									if(Prog_Gimmic_BadgeGetOrder_Flag >= 1 && Prog_Gimmic_BadgeInput_Flag == false){
 										BadgeInput(4);
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "33_zoom27_2_Badge5":
 									if(Prog_Gimmic_BadgeGetOrder_Flag >= 1 && Prog_Gimmic_BadgeInput_Flag == false){
 										BadgeInput(5);
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "33_zoom27_2_Badge6":
 									if(Prog_Gimmic_BadgeGetOrder_Flag >= 1 && Prog_Gimmic_BadgeInput_Flag == false){
 										BadgeInput(6);
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "33_zoom27_2_Badge7":
 									if(Prog_Gimmic_BadgeGetOrder_Flag >= 1 && Prog_Gimmic_BadgeInput_Flag == false){
 										BadgeInput(7);
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
 									break;
 								case "23_MovieAD":
@@ -1100,37 +1100,37 @@ public partial class GameMain : MonoBehaviour
 										{ {"AnGameMain_MovieAD",SingletonMonoBehaviour<AnalyticsManager>.Instance.AnGameMain_MovieAD } });
 									break;
 								case "30_Door_Col":
-									SoundManager.Instance.PlaySE(16);
+									SoundManager.Instance.PlaySE(SE_SLIDINGOPEN);
 									break;
 								case "40_Door_Col":
-									SoundManager.Instance.PlaySE(15);
+									SoundManager.Instance.PlaySE(SE_DOORNOTOPEN);
 									break;
 								case "34_zoom28_2":
 									// Each box opens once, and later taps do nothing. There is no
 									// refusal sound here, unlike the other one-time objects.
 									if(Prog_Gimmic_ClearBoxBlue_Flag == false){
-										SoundManager.Instance.PlaySE(21);
+										SoundManager.Instance.PlaySE(SE_6PENCEDROP);
 										Obj_34_zoom28_2.GetComponent<Renderer>().enabled = true;
 										Prog_Gimmic_ClearBoxBlue_Flag = true;
 									}
 									break;
 								case "35_zoom29_2":
 									if(Prog_Gimmic_ClearBoxGreen_Flag == false){
-										SoundManager.Instance.PlaySE(21);
+										SoundManager.Instance.PlaySE(SE_6PENCEDROP);
 										Obj_35_zoom29_2.GetComponent<Renderer>().enabled = true;
 										Prog_Gimmic_ClearBoxGreen_Flag = true;
 									}
 									break;
 								case "36_zoom30_2":
 									if(Prog_Gimmic_ClearBoxRed_Flag == false){
-										SoundManager.Instance.PlaySE(21);
+										SoundManager.Instance.PlaySE(SE_6PENCEDROP);
 										Obj_36_zoom30_2.GetComponent<Renderer>().enabled = true;
 										Prog_Gimmic_ClearBoxRed_Flag = true;
 									}
 									break;
 								case "37_zoom31_2":
 									if(Prog_Gimmic_ClearBoxYellow_Flag == false){
-										SoundManager.Instance.PlaySE(21);
+										SoundManager.Instance.PlaySE(SE_6PENCEDROP);
 										Obj_37_zoom31_2.GetComponent<Renderer>().enabled = true;
 										Prog_Gimmic_ClearBoxYellow_Flag = true;
 									}
@@ -1139,7 +1139,7 @@ public partial class GameMain : MonoBehaviour
 									// Each dial of badge 1 cycles from 0 to 5 and wraps to 0. The
 									// lock opens when the dials read 3,4,4,5,4.
 									if(Prog_Gimmic_Badge1_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge1Btn[0]++;
 										// The wrap is at 6, so a dial at 5 goes to 0 on the next
 										// tap.
@@ -1152,12 +1152,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge1Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "41_Number_1":
 									if(Prog_Gimmic_Badge1_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge1Btn[1]++;
 										if(Badge1Btn[1] >= 6){Badge1Btn[1] = 0;}
 										Obj_41_Number_1.GetComponent<Roll_Number>().SetNumber(Badge1Btn[1]);
@@ -1166,12 +1166,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge1Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "41_Number_2":
 									if(Prog_Gimmic_Badge1_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge1Btn[2]++;
 										if(Badge1Btn[2] >= 6){Badge1Btn[2] = 0;}
 										Obj_41_Number_2.GetComponent<Roll_Number>().SetNumber(Badge1Btn[2]);
@@ -1180,12 +1180,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge1Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "41_Number_3":
 									if(Prog_Gimmic_Badge1_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge1Btn[3]++;
 										if(Badge1Btn[3] >= 6){Badge1Btn[3] = 0;}
 										Obj_41_Number_3.GetComponent<Roll_Number>().SetNumber(Badge1Btn[3]);
@@ -1194,12 +1194,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge1Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "41_Number_4":
 									if(Prog_Gimmic_Badge1_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge1Btn[4]++;
 										if(Badge1Btn[4] >= 6){Badge1Btn[4] = 0;}
 										Obj_41_Number_4.GetComponent<Roll_Number>().SetNumber(Badge1Btn[4]);
@@ -1208,12 +1208,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge1Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "38_Number_0":
 									if(Prog_Gimmic_Badge2_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge2Btn[0]++;
 										// The badge 2 dials cycle from 0 to 6. The combination is
 										// 2,4,3,5.
@@ -1224,12 +1224,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge2Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "38_Number_1":
 									if(Prog_Gimmic_Badge2_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge2Btn[1]++;
 										if(Badge2Btn[1] >= 7){Badge2Btn[1] = 0;}
 										Obj_38_Number_1.GetComponent<Roll_Number>().SetNumber(Badge2Btn[1]);
@@ -1238,12 +1238,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge2Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "38_Number_2":
 									if(Prog_Gimmic_Badge2_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge2Btn[2]++;
 										if(Badge2Btn[2] >= 7){Badge2Btn[2] = 0;}
 										Obj_38_Number_2.GetComponent<Roll_Number>().SetNumber(Badge2Btn[2]);
@@ -1252,12 +1252,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge2Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "38_Number_3":
 									if(Prog_Gimmic_Badge2_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge2Btn[3]++;
 										if(Badge2Btn[3] >= 7){Badge2Btn[3] = 0;}
 										Obj_38_Number_3.GetComponent<Roll_Number>().SetNumber(Badge2Btn[3]);
@@ -1266,12 +1266,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge2Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "14_ArrowL_Col":
 									if(Prog_Gimmic_Badge3_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										// Badge3Btn is a five-slot input queue where 0 means
 										// empty. A left arrow writes 1 into the first empty slot.
 										// When all five are filled, the queue shifts left and 1 is
@@ -1296,12 +1296,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge3Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "14_ArrowR_Col":
 									if(Prog_Gimmic_Badge3_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										// This is the same five-slot queue as the left arrow, but
 										// it records 2. For example, 1,2,2,1,0 followed by a right
 										// press fills the empty slot and becomes 1,2,2,1,2.
@@ -1323,12 +1323,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge3Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "8_Btn0":
 									if(Prog_Gimmic_Badge4_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										// Badge4Btn is a six-slot queue where 0 means empty, using
 										// 1 for this button, 2 for the next and 3 for the third.
 										// It fills the first empty slot, then slides the oldest
@@ -1354,12 +1354,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge4Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "8_Btn1":
 									if(Prog_Gimmic_Badge4_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										// This is the same six-slot queue, recording 2. The
 										// solution is checked after every press, so it matches as
 										// soon as the newest six presses form the sequence.
@@ -1383,12 +1383,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge4Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "8_Btn2":
 									if(Prog_Gimmic_Badge4_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										// This is the same six-slot queue, recording 3. The button
 										// animation coroutine starts before the solution check, so
 										// it runs even on the press that solves the puzzle.
@@ -1412,12 +1412,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge4Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "7_Number_0":
 									if(Prog_Gimmic_Badge5_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge5Btn[0]++;
 										// The badge 5 dials cycle from 0 to 9. The combination is
 										// 2,1,4.
@@ -1428,12 +1428,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge5Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "7_Number_1":
 									if(Prog_Gimmic_Badge5_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge5Btn[1]++;
 										if(Badge5Btn[1] >= 10){Badge5Btn[1] = 0;}
 										Obj_7_Number_1.GetComponent<Roll_Number>().SetNumber(Badge5Btn[1]);
@@ -1442,12 +1442,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge5Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "7_Number_2":
 									if(Prog_Gimmic_Badge5_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge5Btn[2]++;
 										if(Badge5Btn[2] >= 10){Badge5Btn[2] = 0;}
 										Obj_7_Number_2.GetComponent<Roll_Number>().SetNumber(Badge5Btn[2]);
@@ -1456,12 +1456,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge5Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "6_zoom0_tri_Col":
 									if(Prog_Gimmic_Badge6_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										// Each shape counter runs 0 to 5, with one more sprite
 										// shown per tap. The tap after 5 resets it to 0 and hides
 										// all five sprites. Tap counts from 0 to 5 give sprites
@@ -1507,7 +1507,7 @@ public partial class GameMain : MonoBehaviour
                                     break;
 								case "6_zoom0_squ_Col":
 									if(Prog_Gimmic_Badge6_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										if(Badge6Btn[1] != 5){
 											switch(Badge6Btn[1]){
 												case 0:
@@ -1543,7 +1543,7 @@ public partial class GameMain : MonoBehaviour
                                     break;
 								case "6_zoom0_pen_Col":
 									if(Prog_Gimmic_Badge6_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										if(Badge6Btn[2] != 5){
 											switch(Badge6Btn[2]){
 												case 0:
@@ -1579,7 +1579,7 @@ public partial class GameMain : MonoBehaviour
                                     break;
 								case "6_zoom0_hex_Col":
 									if(Prog_Gimmic_Badge6_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										if(Badge6Btn[3] != 5){
 											switch(Badge6Btn[3]){
 												case 0:
@@ -1618,61 +1618,61 @@ public partial class GameMain : MonoBehaviour
 									// item 3. Only one of the two overlays in a view can be open
 									// at a time.
 									if(Prog_Item_Loupe_Flag == true && ItemSelect_Flag == 3 && Prog_Gimmic_Loupe9_2_Flag == false && Prog_Gimmic_Loupe9_3_Flag == false){
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 										Prog_Gimmic_Loupe9_2_Flag = true;
 										Obj_9_zoom3_2.GetComponent<Renderer>().enabled = true;
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "9_3_Col":
 									if(Prog_Item_Loupe_Flag == true && ItemSelect_Flag == 3 && Prog_Gimmic_Loupe9_2_Flag == false && Prog_Gimmic_Loupe9_3_Flag == false){
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 										Prog_Gimmic_Loupe9_3_Flag = true;
 										Obj_9_zoom3_3.GetComponent<Renderer>().enabled = true;
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "10_2_Col":
 									if(Prog_Item_Loupe_Flag == true && ItemSelect_Flag == 3 && Prog_Gimmic_Loupe10_2_Flag == false && Prog_Gimmic_Loupe10_3_Flag == false){
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 										Prog_Gimmic_Loupe10_2_Flag = true;
 										Obj_10_zoom4_2.GetComponent<Renderer>().enabled = true;
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "10_3_Col":
 									if(Prog_Item_Loupe_Flag == true && ItemSelect_Flag == 3 && Prog_Gimmic_Loupe10_2_Flag == false && Prog_Gimmic_Loupe10_3_Flag == false){
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 										Prog_Gimmic_Loupe10_3_Flag = true;
 										Obj_10_zoom4_3.GetComponent<Renderer>().enabled = true;
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "52_2_Col":
 									if(Prog_Item_Loupe_Flag == true && ItemSelect_Flag == 3 && Prog_Gimmic_Loupe52_2_Flag == false && Prog_Gimmic_Loupe52_3_Flag == false){
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 										Prog_Gimmic_Loupe52_2_Flag = true;
 										Obj_52_zoom46_2.GetComponent<Renderer>().enabled = true;
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "52_3_Col":
 									if(Prog_Item_Loupe_Flag == true && ItemSelect_Flag == 3 && Prog_Gimmic_Loupe52_2_Flag == false && Prog_Gimmic_Loupe52_3_Flag == false){
-										SoundManager.Instance.PlaySE(5);
+										SoundManager.Instance.PlaySE(SE_KINUZURE);
 										Prog_Gimmic_Loupe52_3_Flag = true;
 										Obj_52_zoom46_3.GetComponent<Renderer>().enabled = true;
 									}else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "15_Number_0":
 									if(Prog_Gimmic_Badge7_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge7Btn[0]++;
 										// The badge 7 dials cycle from 0 to 9. The combination is
 										// 9,3,4,3.
@@ -1683,12 +1683,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge7Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "15_Number_1":
 									if(Prog_Gimmic_Badge7_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge7Btn[1]++;
 										if(Badge7Btn[1] >= 10){Badge7Btn[1] = 0;}
 										Obj_15_Number_1.GetComponent<Roll_Number>().SetNumber(Badge7Btn[1]);
@@ -1697,12 +1697,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge7Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "15_Number_2":
 									if(Prog_Gimmic_Badge7_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge7Btn[2]++;
 										if(Badge7Btn[2] >= 10){Badge7Btn[2] = 0;}
 										Obj_15_Number_2.GetComponent<Roll_Number>().SetNumber(Badge7Btn[2]);
@@ -1711,12 +1711,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge7Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "15_Number_3":
 									if(Prog_Gimmic_Badge7_Flag == false){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										Badge7Btn[3]++;
 										if(Badge7Btn[3] >= 10){Badge7Btn[3] = 0;}
 										Obj_15_Number_3.GetComponent<Roll_Number>().SetNumber(Badge7Btn[3]);
@@ -1725,7 +1725,7 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("Badge7Clear");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "9_Btn":
@@ -1814,7 +1814,7 @@ public partial class GameMain : MonoBehaviour
 									// has been activated, and only until the pad is solved. The
 									// dials run from 0 to 9 and the code is 6,0,1,8.
 									if(Prog_Gimmic_ExitPad_Flag == false && Prog_Gimmic_PaintingBtn_Flag == true){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										ExitPadBtn[0]++;
 										if(ExitPadBtn[0] >= 10){ExitPadBtn[0] = 0;}
 										Obj_42_Number_4_0.GetComponent<Roll_Number>().SetNumber(ExitPadBtn[0]);
@@ -1823,12 +1823,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("GameClear2");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "42_Number_4_1":
 									if(Prog_Gimmic_ExitPad_Flag == false && Prog_Gimmic_PaintingBtn_Flag == true){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										ExitPadBtn[1]++;
 										if(ExitPadBtn[1] >= 10){ExitPadBtn[1] = 0;}
 										Obj_42_Number_4_1.GetComponent<Roll_Number>().SetNumber(ExitPadBtn[1]);
@@ -1837,12 +1837,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("GameClear2");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "42_Number_4_2":
 									if(Prog_Gimmic_ExitPad_Flag == false && Prog_Gimmic_PaintingBtn_Flag == true){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										ExitPadBtn[2]++;
 										if(ExitPadBtn[2] >= 10){ExitPadBtn[2] = 0;}
 										Obj_42_Number_4_2.GetComponent<Roll_Number>().SetNumber(ExitPadBtn[2]);
@@ -1851,12 +1851,12 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("GameClear2");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								case "42_Number_4_3":
 									if(Prog_Gimmic_ExitPad_Flag == false && Prog_Gimmic_PaintingBtn_Flag == true){
-										SoundManager.Instance.PlaySE(6);
+										SoundManager.Instance.PlaySE(SE_SWITCHON);
 										ExitPadBtn[3]++;
 										if(ExitPadBtn[3] >= 10){ExitPadBtn[3] = 0;}
 										Obj_42_Number_4_3.GetComponent<Roll_Number>().SetNumber(ExitPadBtn[3]);
@@ -1865,17 +1865,17 @@ public partial class GameMain : MonoBehaviour
 											StartCoroutine("GameClear2");
 										}
                                     }else{
-										SoundManager.Instance.PlaySE(0);
+										SoundManager.Instance.PlaySE(SE_CLICK);
 									}
                                     break;
 								// Any collider without a case here plays the refusal sound.
 								default:
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 									break;
 								}
 							}
 						} else if (DescriptionFlag == false) {
-							SoundManager.Instance.PlaySE(0);
+							SoundManager.Instance.PlaySE(SE_CLICK);
 						}
                     } else {
 						// This is the item window branch. Tapping the enlarged item, the other
@@ -1923,7 +1923,7 @@ public partial class GameMain : MonoBehaviour
 									for(int i = 0; i < 5; i++){
 										if (i == ItemSelectBig_Flag && colliderArr[j].name == "itemget" + i) {
 											ItemSelect_Touch_Flag = true;
-											SoundManager.Instance.PlaySE (0);
+											SoundManager.Instance.PlaySE (SE_CLICK);
 											Debug.Log ("なにもない:" + colliderArr[j].name + "　だびでああ:" + i);
 											break;
 										}
