@@ -92,7 +92,7 @@ public partial class GameMain : MonoBehaviour {
 		}
 
 		//アイテム確認
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < ITEM_MAX; i++) {
 			// Only the value 1 shows an item. This loop never hides a renderer, so once shown, an
 			// item icon stays visible for as long as this runs.
 			if (ItemGet_Flag [i] == 1) {

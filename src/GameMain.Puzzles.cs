@@ -455,7 +455,7 @@ public partial class GameMain: MonoBehaviour {
 		yield return new WaitForSeconds(0.9f);
 
 		// The view changes only after the door sound has had 0.9 seconds to play.
-		Change_ViewSpot (30);
+		Change_ViewSpot (_30_VIEW_ZOOM24);
 		Obj_30_zoom24_3.GetComponent<Renderer>().enabled = true;	//background fadein
 		yield return new WaitForSeconds(2.5f);
 		// This tells the UI to show the first ending.
@@ -476,7 +476,7 @@ public partial class GameMain: MonoBehaviour {
 		SoundManager.Instance.PlaySE (SE_DOOROPEN);
 		yield return new WaitForSeconds(0.9f);
 
-		Change_ViewSpot (40);
+		Change_ViewSpot (_40_VIEW_ZOOM34);
 		Obj_40_zoom34_2.GetComponent<Renderer>().enabled = true;	//白い世界から脱出
 		yield return new WaitForSeconds(2.5f);
 		UIObj.GetComponent<StartOptions>().EndingFlag2 = true;

@@ -81,7 +81,7 @@ public partial class GameMain : MonoBehaviour
 									Description_Touch_Flag = true;
 									// Opening_jp and Opening_us do the same thing. Both enable
 									// view 0 and start idle tracking.
-									Views [0].GetComponent<Transform> ().gameObject.SetActive (true);
+									Views [_00_VIEW_BASE0].GetComponent<Transform> ().gameObject.SetActive (true);
 									OPEnd_Flag = true;
 									NotInputAd_Flag = true;
 									break;
@@ -89,7 +89,7 @@ public partial class GameMain : MonoBehaviour
 									OPObj.SetActive (false);
 									SoundManager.Instance.PlaySE (SE_CLICK);
 									Description_Touch_Flag = true;
-									Views [0].SetActive (true);
+									Views [_00_VIEW_BASE0].SetActive (true);
 									OPEnd_Flag = true;
 									NotInputAd_Flag = true;
 									break;
@@ -172,35 +172,35 @@ public partial class GameMain : MonoBehaviour
 									// overwrites it, so the order of these lines matters.
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (1);
+									Change_ViewSpot (_01_VIEW_BASE1);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_2":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (2);
+									Change_ViewSpot (_02_VIEW_BASE2);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_3":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (3);
+									Change_ViewSpot (_03_VIEW_BASE3);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_4":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (4);
+									Change_ViewSpot (_04_VIEW_BASE4);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_5":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (5);
+									Change_ViewSpot (_05_VIEW_BASE5);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -210,7 +210,7 @@ public partial class GameMain : MonoBehaviour
 									if(Prog_Gimmic_Badge6_Flag == false){
 										Change_ViewSpotInit();
 										ViewReturn = ViewSpot;
-										Change_ViewSpot (6);
+										Change_ViewSpot (_06_VIEW_ZOOM0);
 										Description_Touch_Flag = true;
 										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
@@ -222,7 +222,7 @@ public partial class GameMain : MonoBehaviour
 									if(Prog_Gimmic_Badge5_Flag == false){
 										Change_ViewSpotInit();
 										ViewReturn = ViewSpot;
-										Change_ViewSpot (7);
+										Change_ViewSpot (_07_VIEW_ZOOM1);
 										Description_Touch_Flag = true;
 										SoundManager.Instance.PlaySE(SE_KINUZURE);
 									}else{
@@ -234,7 +234,7 @@ public partial class GameMain : MonoBehaviour
 									if(Prog_Gimmic_Badge4_Flag == false){
 										Change_ViewSpotInit();
 										ViewReturn = ViewSpot;
-										Change_ViewSpot (8);
+										Change_ViewSpot (_08_VIEW_ZOOM2);
 										Description_Touch_Flag = true;
 										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
@@ -244,35 +244,35 @@ public partial class GameMain : MonoBehaviour
 								case "move_view_9":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (9);
+									Change_ViewSpot (_09_VIEW_ZOOM3);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_10":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (10);
+									Change_ViewSpot (_10_VIEW_ZOOM4);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_11":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (11);
+									Change_ViewSpot (_11_VIEW_ZOOM5);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_12":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (12);
+									Change_ViewSpot (_12_VIEW_ZOOM6);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_13":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (13);
+									Change_ViewSpot (_13_VIEW_ZOOM7);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -281,7 +281,7 @@ public partial class GameMain : MonoBehaviour
 									if(Prog_Gimmic_Badge3_Flag == false){
 										Change_ViewSpotInit();
 										ViewReturn = ViewSpot;
-										Change_ViewSpot (14);
+										Change_ViewSpot (_14_VIEW_ZOOM8);
 										Description_Touch_Flag = true;
 										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
@@ -293,7 +293,7 @@ public partial class GameMain : MonoBehaviour
 									if(Prog_Gimmic_Badge7_Flag == false){
 										Change_ViewSpotInit();
 										ViewReturn = ViewSpot;
-										Change_ViewSpot (15);
+										Change_ViewSpot (_15_VIEW_ZOOM9);
 										Description_Touch_Flag = true;
 										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
@@ -303,49 +303,49 @@ public partial class GameMain : MonoBehaviour
 								case "move_view_16":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (16);
+									Change_ViewSpot (_16_VIEW_ZOOM10);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_17":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (17);
+									Change_ViewSpot (_17_VIEW_ZOOM11);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_18":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-                                    Change_ViewSpot (18);
+                                    Change_ViewSpot (_18_VIEW_ZOOM12);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 								    break;
 								case "move_view_19":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (19);
+									Change_ViewSpot (_19_VIEW_ZOOM13);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 								    break;
 								case "move_view_20":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (20);
+									Change_ViewSpot (_20_VIEW_ZOOM14);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_21":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (21);
+									Change_ViewSpot (_21_VIEW_ZOOM15);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_22":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (22);
+									Change_ViewSpot (_22_VIEW_ZOOM16);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -355,7 +355,7 @@ public partial class GameMain : MonoBehaviour
 									// ViewReturn, so entering it does not overwrite the other
 									// return slot.
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (23);
+									Change_ViewSpot (_23_VIEW_ZOOM17);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									//広告を挿入
@@ -368,49 +368,49 @@ public partial class GameMain : MonoBehaviour
 								case "move_view_24":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (24);
+									Change_ViewSpot (_24_VIEW_ZOOM18);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_25":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (25);
+									Change_ViewSpot (_25_VIEW_ZOOM19);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_26":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (26);
+									Change_ViewSpot (_26_VIEW_ZOOM20);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_27":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (27);
+									Change_ViewSpot (_27_VIEW_ZOOM21);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_28":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (28);
+									Change_ViewSpot (_28_VIEW_ZOOM22);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_29":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (29);
+									Change_ViewSpot (_29_VIEW_ZOOM23);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_30":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (30);
+									Change_ViewSpot (_30_VIEW_ZOOM24);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -418,14 +418,14 @@ public partial class GameMain : MonoBehaviour
 									Change_ViewSpotInit();
 									// View 31 uses the second return slot as well.
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (31);
+									Change_ViewSpot (_31_VIEW_ZOOM25);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_32":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (32);
+									Change_ViewSpot (_32_VIEW_ZOOM26);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -437,7 +437,7 @@ public partial class GameMain : MonoBehaviour
 										// Views 33 to 37, 40 to 47 and 23 use ViewReturn2. The
 										// rest use ViewReturn.
 										ViewReturn2 = ViewSpot;
-										Change_ViewSpot (33);
+										Change_ViewSpot (_33_VIEW_ZOOM27);
 										Description_Touch_Flag = true;
 										SoundManager.Instance.PlaySE(SE_KINUZURE);
 									} else {
@@ -447,28 +447,28 @@ public partial class GameMain : MonoBehaviour
 								case "move_view_34":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (34);
+									Change_ViewSpot (_34_VIEW_ZOOM28);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_35":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (35);
+									Change_ViewSpot (_35_VIEW_ZOOM29);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_36":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (36);
+									Change_ViewSpot (_36_VIEW_ZOOM30);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_37":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (37);
+									Change_ViewSpot (_37_VIEW_ZOOM31);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -477,7 +477,7 @@ public partial class GameMain : MonoBehaviour
 									if(Prog_Gimmic_Badge2_Flag == false){
 										Change_ViewSpotInit();
 										ViewReturn = ViewSpot;
-										Change_ViewSpot (38);
+										Change_ViewSpot (_38_VIEW_ZOOM32);
 										Description_Touch_Flag = true;
 										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
@@ -487,14 +487,14 @@ public partial class GameMain : MonoBehaviour
 								case "move_view_39":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (39);
+									Change_ViewSpot (_39_VIEW_ZOOM33);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_40":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (40);
+									Change_ViewSpot (_40_VIEW_ZOOM34);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -503,7 +503,7 @@ public partial class GameMain : MonoBehaviour
 									if(Prog_Gimmic_Badge1_Flag == false){
 										Change_ViewSpotInit();
 										ViewReturn2 = ViewSpot;
-										Change_ViewSpot (41);
+										Change_ViewSpot (_41_VIEW_ZOOM35);
 										Description_Touch_Flag = true;
 										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
@@ -513,7 +513,7 @@ public partial class GameMain : MonoBehaviour
 								case "move_view_42":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (42);
+									Change_ViewSpot (_42_VIEW_ZOOM36);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -522,7 +522,7 @@ public partial class GameMain : MonoBehaviour
 									if(Prog_Gimmic_Badge8_Flag == false){
 										Change_ViewSpotInit();
 										ViewReturn2 = ViewSpot;
-										Change_ViewSpot (43);
+										Change_ViewSpot (_43_VIEW_ZOOM37);
 										Description_Touch_Flag = true;
 										SoundManager.Instance.PlaySE(SE_KINUZURE);
                                     }else{
@@ -532,63 +532,63 @@ public partial class GameMain : MonoBehaviour
 								case "move_view_44":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (44);
+									Change_ViewSpot (_44_VIEW_ZOOM38);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_45":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (45);
+									Change_ViewSpot (_45_VIEW_ZOOM39);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_46":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (46);
+									Change_ViewSpot (_46_VIEW_ZOOM40);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_47":
 									Change_ViewSpotInit();
 									ViewReturn2 = ViewSpot;
-									Change_ViewSpot (47);
+									Change_ViewSpot (_47_VIEW_ZOOM41);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_48":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (48);
+									Change_ViewSpot (_48_VIEW_ZOOM42);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_49":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (49);
+									Change_ViewSpot (_49_VIEW_ZOOM43);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_50":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (50);
+									Change_ViewSpot (_50_VIEW_ZOOM44);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_51":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (51);
+									Change_ViewSpot (_51_VIEW_ZOOM45);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "move_view_52":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (52);
+									Change_ViewSpot (_52_VIEW_ZOOM46);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -598,84 +598,84 @@ public partial class GameMain : MonoBehaviour
 								case "LBtn_view_0":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (5);
+									Change_ViewSpot (_05_VIEW_BASE5);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_0":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (1);
+									Change_ViewSpot (_01_VIEW_BASE1);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_1":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (0);
+									Change_ViewSpot (_00_VIEW_BASE0);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_1":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (2);
+									Change_ViewSpot (_02_VIEW_BASE2);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_2":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (1);
+									Change_ViewSpot (_01_VIEW_BASE1);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_2":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (3);
+									Change_ViewSpot (_03_VIEW_BASE3);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_3":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (2);
+									Change_ViewSpot (_02_VIEW_BASE2);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_3":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (4);
+									Change_ViewSpot (_04_VIEW_BASE4);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_4":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (3);
+									Change_ViewSpot (_03_VIEW_BASE3);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_4":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (5);
+									Change_ViewSpot (_05_VIEW_BASE5);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "LBtn_view_5":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (4);
+									Change_ViewSpot (_04_VIEW_BASE4);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
 								case "RBtn_view_5":
 									Change_ViewSpotInit();
 									ViewReturn = ViewSpot;
-									Change_ViewSpot (0);
+									Change_ViewSpot (_00_VIEW_BASE0);
 									Description_Touch_Flag = true;
 									SoundManager.Instance.PlaySE(SE_KINUZURE);
 									break;
@@ -1920,7 +1920,7 @@ public partial class GameMain : MonoBehaviour
 								for (int j = 0; j < colliderArr.Length; ++j) {
 									// Only slots 0 to 4 take part in the item window. Tapping the
 									// item that is already enlarged only plays a sound.
-									for(int i = 0; i < 5; i++){
+									for(int i = 0; i < ITEM_MAX; i++){
 										if (i == ItemSelectBig_Flag && colliderArr[j].name == "itemget" + i) {
 											ItemSelect_Touch_Flag = true;
 											SoundManager.Instance.PlaySE (SE_CLICK);
@@ -1935,7 +1935,7 @@ public partial class GameMain : MonoBehaviour
 							}
 							if(ItemSelect_PencilOne_Flag == false && ItemSelect_Touch_Flag == false && ItemSelect_Window_Close_Flag == false){
 								for (int j = 0; j < colliderArr.Length; ++j) {
-									for(int i = 0; i < 5; i++){
+									for(int i = 0; i < ITEM_MAX; i++){
 										// Tapping a different item slot switches the enlarged item
 										// to it.
 										if (colliderArr[j].name == "itemget" + i) {
