@@ -53,7 +53,7 @@ public partial class GameMain : MonoBehaviour {
 			}
 		}
         //デバイス差異の補正
-        float device = (float)Screen.height / (float)Screen.width;
+        float device = (float)Screen.height / Screen.width;
 
 		// The reference view's height-to-width ratio. When the screen's ratio is below it, the
 		// screen is relatively wider, so the view is pillarboxed; otherwise it is letterboxed.
@@ -66,26 +66,22 @@ public partial class GameMain : MonoBehaviour {
 		if (device < camRatio) {
 			// Pillarbox branch: the full screen height is used, and the viewport width is reduced
 			// to keep the reference aspect.
-			float orthographicSizeY_pos = (float)Screen.height;
-			float orthographicSizeX_pos = (float)Screen.width;
 			// Example with a 640x1136 reference on a 1536x2048 screen: convertR = 1136/2048 ≈
 			// 0.5547.
-			float convertR = cam_height / orthographicSizeY_pos;
+			float convertR = cam_height / Screen.height;
 			// Continuing the example: moveCamDisW = 640 / (1536 * 0.5547) ≈ 0.751, so the view
 			// covers about 75% of the width.
-			float moveCamDisW = cam_width / (orthographicSizeX_pos * convertR);
+			float moveCamDisW = cam_width / (Screen.width * convertR);
 			// Centres the view horizontally. In the example, x = (1 - 0.751) / 2 ≈ 0.124, leaving
 			// equal bars on the left and right.
 			cam.rect = new Rect((1f - moveCamDisW) / 2f, 0f, moveCamDisW, 1f);
 		} else {
 			// Letterbox branch, also taken when the ratios are equal. The full width is used and
 			// the viewport height is reduced.
-			float orthographicSizeX_pos = (float)Screen.width;
-			float orthographicSizeY_pos = (float)Screen.height;
-			float convertR = cam_width / orthographicSizeX_pos;
+			float convertR = cam_width / Screen.width;
 			// Example with a 640x1136 reference on a 1080x2400 screen: convertR ≈ 0.5926 and
 			// moveCamDisH = 1136 / 1422.2 ≈ 0.799.
-			float moveCamDisH = cam_height / (orthographicSizeY_pos * convertR);
+			float moveCamDisH = cam_height / (Screen.height * convertR);
 			// Centres the view vertically. In the example, y ≈ 0.10, leaving equal bars at the top
 			// and bottom.
 			cam.rect = new Rect(0f, (1f - moveCamDisH) / 2f, 1f, moveCamDisH);

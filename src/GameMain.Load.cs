@@ -11,11 +11,10 @@ public partial class GameMain : MonoBehaviour
     void DateLoad()
     {
         //音量記録
-        bool saveV;
         // PlayerPrefs.GetInt returns 0 for a key that was never written, so on a first run every
         // flag in this method reads as false and every button value reads as 0. Convert.ToBoolean
         // treats any nonzero value as true.
-        saveV = System.Convert.ToBoolean(PlayerPrefs.GetInt("VolumeSave_Flag"));
+        bool saveV = System.Convert.ToBoolean(PlayerPrefs.GetInt("VolumeSave_Flag"));
         // When the flag is not set, the SoundManager volumes are left untouched, so they keep
         // whatever values they already hold.
         if (saveV) {
@@ -27,14 +26,14 @@ public partial class GameMain : MonoBehaviour
         //ロード
 
         //アイテム
-        Prog_Item_Badge_Flag[0] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[0]")); ;
-        Prog_Item_Badge_Flag[1] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[1]")); ;
-        Prog_Item_Badge_Flag[2] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[2]")); ;
-        Prog_Item_Badge_Flag[3] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[3]")); ;
-        Prog_Item_Badge_Flag[4] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[4]")); ;
-        Prog_Item_Badge_Flag[5] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[5]")); ;
-        Prog_Item_Badge_Flag[6] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[6]")); ;
-        Prog_Item_Badge_Flag[7] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[7]")); ;
+        Prog_Item_Badge_Flag[0] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[0]"));
+        Prog_Item_Badge_Flag[1] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[1]"));
+        Prog_Item_Badge_Flag[2] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[2]"));
+        Prog_Item_Badge_Flag[3] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[3]"));
+        Prog_Item_Badge_Flag[4] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[4]"));
+        Prog_Item_Badge_Flag[5] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[5]"));
+        Prog_Item_Badge_Flag[6] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[6]"));
+        Prog_Item_Badge_Flag[7] = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Badge_Flag[7]"));
         Prog_Item_Pencil_Flag = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Pencil_Flag"));
         Prog_Item_PencilShaved_Flag = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_PencilShaved_Flag"));
         Prog_Item_Sharpener_Flag = System.Convert.ToBoolean(PlayerPrefs.GetInt("Prog_Item_Sharpener_Flag"));

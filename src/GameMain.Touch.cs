@@ -81,7 +81,7 @@ public partial class GameMain : MonoBehaviour
 									Description_Touch_Flag = true;
 									// Opening_jp and Opening_us do the same thing. Both enable
 									// view 0 and start idle tracking.
-									Views [_00_VIEW_BASE0].GetComponent<Transform> ().gameObject.SetActive (true);
+									Views [_00_VIEW_BASE0].SetActive (true);
 									OPEnd_Flag = true;
 									NotInputAd_Flag = true;
 									break;

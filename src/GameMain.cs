@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using System.Collections.Generic;
 using System;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
@@ -704,13 +703,12 @@ public partial class GameMain : MonoBehaviour{
 			// "AdMobManager(Clone)", which is the exact name the Find above checks, so a second
 			// GameMain Awake finds it and skips. Renaming the prefab or the spawned object breaks
 			// this check and duplicates the manager.
-			GameObject AdMobM;
 			Vector3 pos = new Vector3(0, 0, 0);
 			
 			// The prefab must sit at Resources/Prefabs/AdMobManager. If it is missing,
 			// Resources.Load returns null, the cast gives null, and Instantiate throws, so no ad
 			// manager is created.
-			AdMobM = (GameObject)Resources.Load("Prefabs/" + "AdMobManager");
+			GameObject AdMobM = (GameObject)Resources.Load("Prefabs/AdMobManager");
 			// The spawn position is the origin. The object is placed in the scene like any other,
 			// so whether it outlives a scene change depends on the manager itself.
 			Instantiate(AdMobM,pos, Quaternion.identity);
