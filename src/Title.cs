@@ -490,19 +490,19 @@ public class Title : MonoBehaviour
         }
 
         //アスペクト比を計算
-        float target_aspect = (float)Screen.height / Screen.width;
-        float window_aspect = cam_height / cam_width;
+        float window_aspect = (float)Screen.height / Screen.width;
+        float target_aspect = cam_height / cam_width;
 
         //直交投影のカメラのサイズ
         cam.orthographicSize = cam_height / 2 / pixelPerUnit;
 
         //比で分岐
-        if (window_aspect > target_aspect)
+        if (target_aspect > window_aspect)
         {
             //横基準で結果的に縦余る
             float scaleheight = cam_height / Screen.height;
-            float scalrewidth = cam_width / (Screen.width * scaleheight);
-            cam.rect = new Rect((1.0f - scalrewidth) / 2, 0.0f, scalrewidth, 1.0f);
+            float scalewidth = cam_width / (Screen.width * scaleheight);
+            cam.rect = new Rect((1.0f - scalewidth) / 2, 0.0f, scalewidth, 1.0f);
         }
         else
         {
