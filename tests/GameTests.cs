@@ -13,7 +13,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G1_StartBuildsHiddenViewsAndTheOpeningLeadsToViewZero()
+	public void StartBuildsHiddenViewsAndTheOpeningLeadsToViewZero()
 	{
 		Session s = new Session();
 		string start = s.Do("wait 11", "tap NewGame", "wait 1");
@@ -29,7 +29,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G2_MovesRingAndReturnsOneOrTwoLevels()
+	public void MovesRingAndReturnsOneOrTwoLevels()
 	{
 		Session s = Game();
 		s.Do("tap move_view_9");
@@ -48,7 +48,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G3_ItemsArePickedUpOnceAndHiddenEverywhere()
+	public void ItemsArePickedUpOnceAndHiddenEverywhere()
 	{
 		Session s = Game();
 		s.Do(Play.Items);
@@ -64,7 +64,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G4_ItemWindowSharpensThePencilAndWritesTheMemo()
+	public void ItemWindowSharpensThePencilAndWritesTheMemo()
 	{
 		Session s = Game();
 		s.Do(Play.Items);
@@ -85,7 +85,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G5_BadgesCollectedInOrderOpenTheLock()
+	public void BadgesCollectedInOrderOpenTheLock()
 	{
 		Session s = Game();
 		s.Do(Play.Badge1);
@@ -102,7 +102,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G6_LoupeOverlaysCloseOnTheFirstBackTapAndBoxesOpenOnce()
+	public void LoupeOverlaysCloseOnTheFirstBackTapAndBoxesOpenOnce()
 	{
 		Session s = Game();
 		s.Do(Play.Items);
@@ -121,7 +121,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G7_BadgePanelGivesTheFirstEndingWhenCollectedOutOfOrder()
+	public void BadgePanelGivesTheFirstEndingWhenCollectedOutOfOrder()
 	{
 		Session s = Game();
 		s.Do(Play.Join(Play.Badge8, Play.Badge1, Play.Badge2, Play.Badge3, Play.Badge4, Play.Badge5, Play.Badge6, Play.Badge7));
@@ -141,7 +141,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G8_AfterTheSpotlightPhotosAndTheExitPadGiveTheSecondEnding()
+	public void AfterTheSpotlightPhotosAndTheExitPadGiveTheSecondEnding()
 	{
 		Session s = Game();
 		s.Do(Play.AllBadges);
@@ -165,7 +165,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G9_EndingFadesTheMusicAndLoadsAfterHalfTheClip()
+	public void EndingFadesTheMusicAndLoadsAfterHalfTheClip()
 	{
 		Session s = Game();
 		s.Do("wait 2");
@@ -180,7 +180,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G10_SavedProgressComesBackAfterARestart()
+	public void SavedProgressComesBackAfterARestart()
 	{
 		Session s = Game();
 		s.Do(Play.Join(Play.Badge2, Play.Badge5, Play.Items, "tap itemget2", "tap itemget2", "tap itemget1", "tap itemget2", "wait 2.5"));
@@ -200,7 +200,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G11_OptionsPauseUntilResume()
+	public void OptionsPauseUntilResume()
 	{
 		Session s = Game();
 		s.Do("tap icon_options");
@@ -215,7 +215,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G12_PrIconsOpenTheirStoreOnMobile()
+	public void PrIconsOpenTheirStoreOnMobile()
 	{
 		Session s = Game("--platform", "Android");
 		Assert.Contains("OpenURL: https://store.example/GameMain_icon_CirclePR2_AURL", s.Do("tap icon_CirclePR2"));
@@ -227,7 +227,7 @@ public class GameTests
 	[InlineData(ShowResult.Finished)]
 	[InlineData(ShowResult.Skipped)]
 	[InlineData(ShowResult.Failed)]
-	public void G13_VideoAdResultIsCounted(ShowResult result)
+	public void VideoAdResultIsCounted(ShowResult result)
 	{
 		Session s = Game();
 		Advertisement.Result = result;
@@ -246,7 +246,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G14_BackAfterAMinuteAwayPlaysTheVideoAndHoldsInput()
+	public void BackAfterAMinuteAwayPlaysTheVideoAndHoldsInput()
 	{
 		Session s = Game();
 		Assert.DoesNotContain("Video ad shown", s.Do("background 30"));
@@ -259,7 +259,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G15_ProgressIsSentWhenTheGameSceneEnds()
+	public void ProgressIsSentWhenTheGameSceneEnds()
 	{
 		Session s = Game();
 		s.Do(Play.Badge4);

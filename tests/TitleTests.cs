@@ -4,7 +4,7 @@ using Xunit;
 public class TitleTests
 {
 	[Fact]
-	public void T1_LoadingHoldsTenSecondsThenAcceptsButtons()
+	public void LoadingHoldsTenSecondsThenAcceptsButtons()
 	{
 		Session s = new Session("--language", "English");
 		Assert.False(Session.Shown("PlayingCaution"));
@@ -21,7 +21,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void T1_CameraIsLetterboxedOnAWiderScreen()
+	public void CameraIsLetterboxedOnAWiderScreen()
 	{
 		new Session("--screen", "1536x2048").Do("wait 0.1");
 		Assert.Equal(0.0556f, Camera.main.rect.x, 3);
@@ -29,7 +29,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void T2_OtherAppsShowsAnInterstitialEarlyAndAVideoLater()
+	public void OtherAppsShowsAnInterstitialEarlyAndAVideoLater()
 	{
 		Session s = new Session("--platform", "Android");
 		string early = s.Do("wait 11", "tap Other");
@@ -53,7 +53,7 @@ public class TitleTests
 	[InlineData("IPhonePlayer", "Japanese", "OpenURL: https://store.example/Title_CaldatixLogo_iURL_JP")]
 	[InlineData("IPhonePlayer", "English", "OpenURL: https://store.example/Title_CaldatixLogo_iURL_US")]
 	[InlineData("LinuxPlayer", "Japanese", null)]
-	public void T3_LogoOpensTheStoreOfThePlatform(string platform, string language, string opened)
+	public void LogoOpensTheStoreOfThePlatform(string platform, string language, string opened)
 	{
 		string output = new Session("--platform", platform, "--language", language).Do("wait 11", "tap Logo");
 		if (opened == null) Assert.DoesNotContain("OpenURL", output);
@@ -61,7 +61,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void T4_ComingBackShowsAnInterstitialHalfTheTime()
+	public void ComingBackShowsAnInterstitialHalfTheTime()
 	{
 		Session s = new Session("--platform", "Android", "--seed", "3");
 		s.Do("wait 11", "tap Other");
@@ -77,7 +77,7 @@ public class TitleTests
 	[InlineData("Android", "Pixel", "i-mobile show a_imobile_banner_sid Banner", "registerFullScreen a_imobile_interstitial_pid")]
 	[InlineData("IPhonePlayer", "iPhone", "i-mobile show i_imobile_banner_sid Banner", "registerFullScreen i_imobile_interstitial_pid")]
 	[InlineData("IPhonePlayer", "iPad", "i-mobile show i_ipad_banner_sid Board", null)]
-	public void T5_FirstLaunchRegistersTheBanners(string platform, string device, string banner, string fullScreen)
+	public void FirstLaunchRegistersTheBanners(string platform, string device, string banner, string fullScreen)
 	{
 		string output = new Session("--platform", platform, "--device", device).Started;
 		Assert.Contains(banner, output);
@@ -86,7 +86,7 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void T6_NewGameClearsTheSaveAndLoadGameKeepsIt()
+	public void NewGameClearsTheSaveAndLoadGameKeepsIt()
 	{
 		Session first = new Session();
 		first.IntoGame();
